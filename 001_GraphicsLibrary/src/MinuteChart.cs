@@ -1,0 +1,1140 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using PublicLibrary;
+using iManager;
+
+using PublicLibrary.TimeManager;
+using PublicLibrary.Requst;
+using PublicLibrary.Struct;
+using PublicLibrary.View.Graphic;
+using GraphicsLibrary.trendBase;
+
+namespace GraphicsLibrary
+{
+    /// <summary>
+    /// 分时图显示控件
+    /// </summary>
+    public class MinuteChart : Control
+    {
+        #region 成员变量
+
+        //单块走势图显示控件
+        graphicView gt;
+        //掌值区域控制器类指针
+        graphicRegionControl gu;
+        //原始分时图数据数组
+        Q_minBase[] gz;
+        //历史分时图数据数组
+        Q_minBase[] ha;
+        //经过组合的历史、当前分时数据数组
+        Q_minBase[] hb;
+        //鼠标浮动框
+        GraphicsLibrary.trendBase.UserControl1 he;
+        //标的基本数据
+        Q_Index gv = new Q_Index();
+        //标的实时数据
+        Q_NowBase gw = new Q_NowBase();
+        //标的实时计算数据
+        Q_NowCompute gx = new Q_NowCompute();
+        //标的最后静态数据
+        Q_NowStatic gy = new Q_NowStatic();
+        //用于引发画图操作的线程互斥访问
+        object hc = new object();
+        //每次画图之前的数据准备线程互斥访问
+        private object hd = new object();
+        //分时图周期
+        CycleType hg = CycleType.MIN;
+        //历史分时图数据队列<日期，历史分时数据,数据是否完整>
+        private Dictionary<Int32, StructReturnHistoryMinute> hi = new Dictionary<int, StructReturnHistoryMinute>();
+
+        #endregion
+
+        public MinuteChart()
+            : base()
+        {
+            PublicLibrary.Data.CompositePublicElement.SetOrChangePublicElement();
+
+            gt = new graphicView();
+
+            gt.Dock = DockStyle.Fill;
+            gt.MouseDown -= new MouseEventHandler(hk);
+            gt.MouseDown += new MouseEventHandler(hk);
+            gt.DoubleClick -= new EventHandler(hk);
+            gt.DoubleClick += new EventHandler(hk);
+            //鼠标中键按了以后
+            gt._mouseMoveAction -= new MouseMoveAction(hk);
+            gt._mouseMoveAction += new MouseMoveAction(hk);
+            this.Controls.Add(gt);
+            this.BackColor = Color.Black;
+
+            he = new GraphicsLibrary.trendBase.UserControl1(this, 2);
+            he.Dock = DockStyle.None;
+            he.Location = new Point(0, 14);
+            this.Controls.Add(he);
+            he.BringToFront();
+
+            gu = gt.getController();
+        }
+
+        /// <summary>
+        /// 存储分时图重新加载数据之前需要保存的数据
+        /// </summary>
+        public struct RefreshGraphicInfo
+        {
+            /// <summary>
+            /// 历史数据日期
+            /// </summary>
+            public Int32[] hisDates;
+            /// <summary>
+            /// 是否显示集合竞价成交比
+            /// </summary>
+            public bool isShowAuction;
+        }
+
+        #region 双击事件
+
+        /// <summary>
+        /// 委托声明
+        /// </summary>
+        public delegate void delegateDBClick();
+
+        private delegateDBClick hf;
+        /// <summary>
+        /// 事件定义
+        /// </summary>
+        public event delegateDBClick DouBClick
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                // The add and remove accessors are synchronized on the instance so that
+                // subscribing from another thread does not lose a handler.
+                this.hf = (delegateDBClick)System.Delegate.Combine(this.hf, value);
+
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.hf = (delegateDBClick)System.Delegate.Remove(this.hf, value);
+            }
+        }
+        #endregion
+
+        private void hk(object e, EventArgs g)
+        {
+            bool p;
+            if (gt.ShowCursor)
+            {
+                // Clicking switches the crosshair and the value panel together, and only when the
+                // cursor is enabled.
+                p = gt.GRegionList[0].getStatus().IsDrawCrossCursor;
+                gu.ShowCursor(!p);
+                he.Visible = !p;
+            }
+            graphicRegionStatus x = gu.getRegionStatus(0);
+            // The value panel follows the region's current cursor index after every click.
+            hk(x._vStatus._curIndex);
+            gt.paintAll();
+            if (hf != null)
+            {
+                hf();
+            }
+        }
+
+        /// <summary>
+        /// 是否显示十字光标
+        /// </summary>
+        public bool ShowCursor
+        {
+            get
+            {
+                return gt.ShowCursor;
+            }
+            set
+            {
+                gt.ShowCursor = value;
+                he.Visible = value;
+            }
+        }
+
+        public MouseEventHandler MouseDownn;
+
+        private void hk(object e, MouseEventArgs g)
+        {
+            if (MouseDownn != null)
+            {
+                MouseDownn(e, g);
+            }
+        }
+
+
+        /// <summary>
+        /// 分时图加载标的物数据
+        /// </summary>
+        /// <param name="sCode"></param>
+        public void Load(string sCode, CycleType cycle)
+        {
+            if (sCode != null)
+            {
+                //取得标的物
+                gv = PublicLibrary.Data.GetQIndex(sCode);
+
+                gu = gt.getController();
+                gu.ShowCursor(false);
+                gu.setDateCoordType(coordType.MIN);
+                gu.readConfig(null, false);
+                //判断历史天数，重置历史天数显示
+                if (hh > 0)
+                {
+                    // A new instrument starts without history, so the controller is reset to one
+                    // day of the market's width.
+                    hh = 0;
+                    int t1 = 0;
+                    if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+                    {
+                        t1 = 603;
+                    }
+                    else
+                    {
+                        t1 = 1440;
+                    }
+                    // HK1 instruments use a 603-minute trading day; other markets use a full
+                    // 1440-minute day.
+                    gu.showHistoryMinutes(this.hh + 1, t1);
+                }
+                graphicRegionStatus status = gu.getRegionStatus(0);
+                this.hg = cycle;
+                //眼前只有一个标的物
+                status._index = this.gv;
+                Market market = default(Market);
+                PublicLibrary.Data.GetMarket(gv.marketname, ref market);
+                GoldMarket gold = market.m_glodArray[this.gv.index];
+                //设置数据显示格式
+                if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+                {
+                    this.gu.setFixedDisplayDistance(603);
+                    //小数点显示到3位
+                    status._strFromat = "{0:F3}";
+                }
+                else
+                {
+                    this.gu.setFixedDisplayDistance(1440);
+                    //小数点显示到2位
+                    status._strFromat = "{0:F2}";
+                }
+                //清除所有原来的数据
+                gu.clearRegionData();
+                //设置页面中心坐标值
+                gu.setRegionCentralValue(0, this.gy.qsp);
+                //去掉历史数据的保存
+                hi.Clear();
+                // gw, gx and gy are filled only after the central value is set, so that call uses
+                // the previous instrument's gy.
+                gold.ToStruct(ref this.gw, ref this.gx, ref this.gy);
+            }
+        }
+
+        /// <summary>
+        /// 所请求的历史分时数据返回，保存历史数据信息
+        /// </summary>
+        /// <param name="his"></param>
+        public void LoadHisMinute(Dictionary<Int32, StructReturnHistoryMinute> his)
+        {
+            // The dictionary is stored by reference and read later under the data lock; its keys
+            // are expected newest first.
+            hi = his;
+            //刷新所有页面的显示 
+            hk();
+        }
+
+        /// <summary>
+        /// 加载实时数据 用于行情推送时 加载推过来的数据
+        /// </summary>
+        /// <param name="list"></param>
+        public void LoadMsg(List<q_dayBase> list)
+        {
+
+
+            #region 处理分时数据
+            List<Q_minBase> list_base = new List<Q_minBase>();
+            Q_minBase v = new Q_minBase();
+            float v_cjl = 0, v_cjje = 0;
+            if (list != null)
+            {
+                int beforecur = 1;
+                foreach (q_dayBase item in list)
+                {
+                    v.cjsj = item.date;
+                    v.zxj = (float)item.spj;
+                    // A zero close takes the previous minute's price, or the previous close (qsp)
+                    // for the first minute.
+                    if (v.zxj == 0)
+                    {
+                        if (list_base.Count > 0)
+                        {
+                            v.zxj = list_base[list_base.Count - 1].zxj;
+                        }
+                        else
+                        {
+                            v.zxj = this.gy.qsp;
+                        }
+                    }
+                    v.cjl = (float)item.cjl;
+                    v.cjje = (float)item.cjje;
+
+                    v_cjl += v.cjl;
+                    v_cjje += v.cjje;
+                    beforecur = PublicLibrary.DataConversion.getComputerPrecision(gv.code);
+                    if (v.cjl == 0 || v.cjje == 0)
+                    {
+                        if (v_cjje == 0 || v_cjl == 0)
+                        {
+                            v.mpjj = v.zxj;
+                        }
+                        else
+                        {
+                            // Running average price over all minutes so far, divided by the code's
+                            // precision factor.
+                            v.mpjj = v_cjje / v_cjl / beforecur;
+                        }
+                    }
+                    else
+                    {
+                        v.mpjj = v_cjje / v_cjl / beforecur;
+                    }
+                    list_base.Add(v);
+                }
+            }
+
+            #endregion
+            this.gu.setRegionCentralValue(0, this.gy.qsp);
+            // The pushed day replaces today's minutes; history days are joined to it in hk().
+            ha = list_base.ToArray();
+
+            //刷新所有页面的显示 
+            hk();
+            gt.paintAll();
+        }
+
+        /// <summary>
+        /// 用于加载实时数据
+        /// </summary>
+        public void LoadMsg(List<GoldMarket> glob)
+        {
+            // Only the first element is used; an empty list throws.
+            glob[0].ToStruct(ref this.gw, ref this.gx, ref this.gy);
+        }
+
+        /// <summary>
+        /// 用于加载实时数据 ,显示用
+        /// </summary>
+        public void LoadMsg(object ob)
+        {
+        }
+        /// <summary>
+        /// 用于加载实时数据 ,显示用
+        /// </summary>
+        public void LoadMsg()
+        {
+        }
+
+        /// <summary>
+        /// 用户刷新所有的画面显示
+        /// </summary>
+        private void hk()
+        {
+            RefreshGraphicInfo v;
+            v = new RefreshGraphicInfo();
+            v.isShowAuction = false;
+
+            //准备数据
+            lock (hd)
+            {
+                List<Q_minBase> list_tmp = new List<Q_minBase>();
+                //添加历史数据
+                if (hh > 0)
+                {
+                    // hh slots are filled from the end: the first key of hi lands in dates[hh-1]
+                    // and each later key one slot earlier, so the newest-first order of hi becomes
+                    // oldest-first order in dates.
+                    Int32[] dates = new int[hh];
+                    if (hi != null && hi.Count > 0)
+                    {
+                        int count = hh - 1;
+                        foreach (Int32 date in hi.Keys)
+                        {
+                            dates[count] = date;
+                            if (hi[date].IsDataValid)
+                            {
+                                // Each valid day is inserted at the front, so a later key ends up
+                                // earlier in the combined series; a day whose data is not valid
+                                // adds no minutes but still keeps its date slot.
+                                list_tmp.InsertRange(0, hi[date].HistoryMinutes);
+                            }
+                            count--;
+                            if (count < 0)
+                            {
+                                break;
+                            }
+                        }
+
+                        // Fewer history days came back than hh asks for, so the remaining front
+                        // slots are filled by stepping back one weekday at a time from the oldest
+                        // date that did come back.
+                        if (count >= 0)
+                        {
+                            Market market = null;
+                            PublicLibrary.Data.GetMarket(this.gv.marketname, ref market);
+                            // count + 1 is the oldest slot filled from hi; with hh = 3 and two
+                            // returned days, count is 0 here and dates[1] is the base.
+                            DateTime date_val = DataConversion.Int32ToDate(dates[count + 1]);
+                            for (int i = count; i >= 0; i--)
+                            {
+                                date_val = date_val.AddDays(-1);
+                                // Saturday becomes Friday and Sunday becomes Friday, so only
+                                // weekends are skipped; weekday holidays are not.
+                                if (date_val.DayOfWeek == DayOfWeek.Saturday)
+                                {
+                                    date_val = date_val.AddDays(-1);
+                                }
+                                else if (date_val.DayOfWeek == DayOfWeek.Sunday)
+                                {
+                                    date_val = date_val.AddDays(-2);
+                                }
+                                dates[i] = DataConversion.DateTimeToInt32(date_val);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // No history has come back yet, so all hh dates are computed backwards
+                        // from the market's trading date, skipping weekends.
+                        Market market = null;
+                        PublicLibrary.Data.GetMarket(this.gv.marketname, ref market);
+                        DateTime date_val = DataConversion.Int32ToDate(market.iTodayDate);
+                        for (int i = hh - 1; i >= 0; i--)
+                        {
+                            date_val = date_val.AddDays(-1);
+                            if (date_val.DayOfWeek == DayOfWeek.Saturday)
+                            {
+                                date_val = date_val.AddDays(-1);
+                            }
+                            else if (date_val.DayOfWeek == DayOfWeek.Sunday)
+                            {
+                                date_val = date_val.AddDays(-2);
+                            }
+                            dates[i] = DataConversion.DateTimeToInt32(date_val);
+                        }
+                    }
+                    v.hisDates = dates;
+                }
+
+                //准备当天分时数据
+                #region 处理分时数据
+                List<Q_minBase> list_base = new List<Q_minBase>();
+                Q_minBase v_tmp = new Q_minBase();
+                float v_cjl = 0, v_cjje = 0;
+                // The average price is recomputed over the whole joined history series with
+                // running totals, so each day's line carries on from the earlier days instead of
+                // restarting.
+                if (list_tmp != null)
+                {
+                    int beforecur = 1;
+
+                    // A zero price takes the previous minute's price, or the last static close
+                    // (qsp) for the first minute, so the line never drops to zero.
+                    foreach (Q_minBase item in list_tmp)
+                    {
+                        v_tmp.cjsj = item.cjsj;
+                        v_tmp.zxj = (float)item.zxj;
+                        if (v_tmp.zxj == 0)
+                        {
+                            if (list_base.Count > 0)
+                            {
+                                v_tmp.zxj = list_base[list_base.Count - 1].zxj;
+                            }
+                            else
+                            {
+                                v_tmp.zxj = this.gy.qsp;
+                            }
+                        }
+                        v_tmp.cjl = (float)item.cjl;
+                        v_tmp.cjje = (float)item.cjje;
+
+                        v_cjl += v_tmp.cjl;
+                        v_cjje += v_tmp.cjje;
+                        beforecur = PublicLibrary.DataConversion.getComputerPrecision(gv.code);
+                        // With no trade in this minute the running average stays valid if the
+                        // totals are nonzero; only when either total is still zero does the
+                        // average fall back to the price.
+                        if (v_tmp.cjl == 0 || v_tmp.cjje == 0)
+                        {
+                            if (v_cjje == 0 || v_cjl == 0)
+                            {
+                                v_tmp.mpjj = v_tmp.zxj;
+                            }
+                            else
+                            {
+                                // Average price = total amount / total volume / precision factor;
+                                // for example 10000 amount over 50 volume with factor 1 gives 200.
+                                v_tmp.mpjj = v_cjje / v_cjl / beforecur;
+                            }
+                        }
+                        else
+                        {
+                            v_tmp.mpjj = v_cjje / v_cjl / beforecur;
+                        }
+
+                        list_base.Add(v_tmp);
+                    }
+                }
+                // list_tmp now holds the history minutes, with the recomputed averages, followed
+                // by today's minutes from ha, in time order.
+                list_tmp.Clear();
+                list_tmp.AddRange(list_base);
+                #endregion
+                if (ha != null)
+                {
+                    list_tmp.AddRange(ha);
+                }
+                // hb is the array the cursor panel indexes with the region's cursor index, so it
+                // must have the same layout as the array passed to the computation.
+                hb = list_tmp.ToArray();
+
+                //状态更新
+                this.gu.getRegionView(0).SetStatusNowBase(this.gw);
+                ComputeCallback v2 = new ComputeCallback(hk);
+                // The indicators are computed on a thread-pool thread through the delegate's
+                // BeginInvoke; the auction argument is null, so the auction step is skipped, and v
+                // carries the history dates to MethodCompleted.
+                v2.BeginInvoke(list_tmp.ToArray(), null, this.gx, this.gy, new AsyncCallback(MethodCompleted), v);
+            }
+        }
+
+        private delegate void ComputeCallback(Q_minBase[] p0, Q_minBase[] p1, Q_NowCompute p2, Q_NowStatic p3);
+
+        /// <summary>
+        /// 计算指标数据
+        /// </summary>
+        private void hk(Q_minBase[] e, Q_minBase[] g, Q_NowCompute p, Q_NowStatic x)
+        {
+            // hc keeps two background computations from writing region lines at the same time when
+            // refreshes come quickly one after another.
+            lock (hc)
+            {
+                int valuationObjCount = gu.getRegionCount();
+                cgDatas c_datas = new cgDatas();
+                c_datas.minBases = e;
+                c_datas.nowCompute = p;
+                c_datas.nowStatic = x;
+                c_datas.nowBase = gw;
+                c_datas.minHistoryDayCount = 0;
+                c_datas.dayBases = null;
+
+                // The minute array is handed to the controller as the user object, so the drawing
+                // side reads the same array the lines were computed from.
+                gu.setUserObj(e);
+
+                irConfig c_config = new irConfig();
+                c_config.startIndex = 0;
+                c_config.endIndex = c_datas.minBases.Length;
+                c_config.computeType = IndicatorComputeType.MIN;
+                bool stop = false;
+                bool isSetRange = true;
+                for (int valObj_index = 0; valObj_index < valuationObjCount; valObj_index++)
+                {
+                    List<string> indi_names = gu.getRegionIndiNames(valObj_index);
+                    List<outputLines> v_outputLineBase_list = new List<outputLines>();
+                    outputLines outputLine;
+                    for (int j = 0; j < indi_names.Count; j++)
+                    {
+                        F_RESULT v_result = indicatorManager.Instance.computeIndicatorNew(
+                            indi_names[j], c_datas, c_config, out outputLine, ref stop);
+                        if (v_result == F_RESULT.SUCCEED)
+                        {
+                            v_outputLineBase_list.Add(outputLine);
+                        }
+                    }
+                    // The show range is set once, from the length of the first line of the first
+                    // region that produced output.
+                    if (isSetRange && v_outputLineBase_list.Count > 0
+                        && v_outputLineBase_list[0].vList.Count > 0)
+                    {
+                        // Start and end are both set to the line length, for example 1440 points
+                        // for one day, or 2880 with one day of history.
+                        int t1 = v_outputLineBase_list[0].vList[0].getLength();
+                        gu.setShowRange(0, t1, t1);
+                        isSetRange = false;
+                    }
+                    gu.setShowLines(valObj_index, v_outputLineBase_list);
+                }
+
+                //集合竞价成交比
+                if (g != null)
+                {
+                    c_datas = new cgDatas();
+                    c_datas.minBases = g;
+                    c_config = new irConfig();
+                    c_config.startIndex = 0;
+                    c_config.endIndex = g.Length;
+                    c_config.computeType = IndicatorComputeType.AUCTION;
+                    outputLines v_oLine;
+                    F_RESULT v1 = indicatorManager.Instance.computeIndicatorNew("auction", c_datas, c_config, out v_oLine, ref stop);
+                    if (v1 == F_RESULT.SUCCEED)
+                    {
+                        gu.setAutionData(v_oLine);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 回调函数，更新显示分时图内容
+        /// </summary>
+        /// <param name="asyncResult"></param>
+        public void MethodCompleted(IAsyncResult asyncResult)
+        {
+            if (asyncResult == null)
+            {
+                return;
+            }
+            // AsyncState is the RefreshGraphicInfo built in hk(), so hisDates says how many
+            // history days come before today on the X axis.
+            RefreshGraphicInfo g = (RefreshGraphicInfo)asyncResult.AsyncState;
+            // 计算完成以后开始启动画图线程
+            // 画每页面的X坐标 时间
+            //在这个地方添加时间,添加在前面时间 在调节X轴坐标值
+            List<xCoordDateInfo> list = new List<xCoordDateInfo>();
+
+            int count = 0;
+            int ind = 0;
+
+
+            uint[] Time;
+            int t = 0;
+            Market v_market = null;
+            PublicLibrary.Data.GetMarket(this.gv.marketname, ref v_market);
+            DateTime data = DataConversion.Int32ToDate(v_market.iTodayDate);
+            bool isMonday = false;
+            // The HK1 session begins the evening before, so on a Monday the start goes back three
+            // days to Friday evening.
+            if (data.DayOfWeek == DayOfWeek.Monday)
+            {
+                isMonday = true;
+            }
+            else
+            {
+                isMonday = false;
+            }
+            if (v_market.m_marketName == Mark.m_cHK1.m_marketName)
+            {
+
+                //FDT算的时间
+                if (isMonday)
+                {
+                    data = data.AddDays(-3);
+                }
+                else
+                {
+                    data = data.AddDays(-1);
+                }
+                // 603 slots = 180 minutes from 21:00 to 23:59, plus 151 from 00:00 to 02:30, plus
+                // 151 from 09:00 to 11:30, plus 121 from 13:30 to 15:30.
+                Time = new uint[603];
+                //计算图上坐标
+                for (uint i = 1260; i <= 1439; i++)
+                {
+                    Time[t++] = DataConversion.DateTimeToUInt32(data.AddMinutes(i));
+                }
+                data = data.AddDays(1);
+                for (uint i = 0; i <= 150; i++)
+                {
+                    Time[t++] = DataConversion.DateTimeToUInt32(data.AddMinutes(i));
+                }
+                if (isMonday)
+                {
+                    // After the night part on Saturday morning, Monday's day sessions are two days
+                    // later.
+                    data = data.AddDays(2);
+                }
+                for (uint i = 540; i <= 690; i++)
+                {
+                    Time[t++] = DataConversion.DateTimeToUInt32(data.AddMinutes(i));
+                }
+                for (uint i = 810; i <= 930; i++)
+                {
+                    Time[t++] = DataConversion.DateTimeToUInt32(data.AddMinutes(i));
+                }
+
+            }
+            else
+            {
+                // The other markets use a 24-hour day from 06:00 to 05:59 of the next calendar
+                // day, 1080 + 360 = 1440 slots.
+                Time = new uint[1440];
+                for (uint i = 360; i <= 1439; i++)
+                {
+                    Time[t++] = DataConversion.DateTimeToUInt32(data.AddMinutes(i));
+                }
+                data = data.AddDays(1);
+                for (uint i = 0; i <= 359; i++)
+                {
+                    Time[t++] = DataConversion.DateTimeToUInt32(data.AddMinutes(i));
+                }
+            }
+
+            if (Time == null)
+            {
+                return;
+            }
+            isMonday = false;
+            if (Time.Length > 0)
+            {
+                xCoordDateInfo info = new xCoordDateInfo();
+                if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+                {
+                    //添加历史分时数据 
+
+                    if (g.hisDates != null && g.hisDates.Length > 0)
+                    {
+                        for (; ind < g.hisDates.Length; ind++)
+                        {
+                            //刷新数据
+                            DateTime value_tmp = DateTime.Now;
+                            value_tmp = DataConversion.Int32ToDate(g.hisDates[ind]);
+                            if (value_tmp.DayOfWeek == DayOfWeek.Monday)
+                            {
+                                isMonday = true;
+                            }
+                            else
+                            {
+                                isMonday = false;
+                            }
+                            if (isMonday)
+                            {
+                                value_tmp = value_tmp.AddDays(-3);
+                            }
+                            else
+                            {
+                                value_tmp = value_tmp.AddDays(-1);
+                            }
+
+
+                            // Each history day starts its block at 21:00 of the previous trading
+                            // evening, and that point shows the date label.
+                            UInt32 cst = DataConversion.DateTimeToUInt32(value_tmp.AddMinutes(1260));
+                            info = new xCoordDateInfo();
+                            info.index = count;
+                            info.time = cst;
+                            info.isDisDate = true;
+                            list.Add(info);
+
+                            //第二天的
+                            value_tmp = value_tmp.AddDays(1);
+                            cst = DataConversion.DateTimeToUInt32(value_tmp.AddMinutes(150));
+                            info = new xCoordDateInfo();
+                            // 330 = 180 + 150: the index of 02:30 inside a 603-minute day block;
+                            // 481 = 330 + 151, the index of 11:30.
+                            info.index = count + 330;
+                            info.time = cst;
+                            info.isNotDraw = true;
+                            list.Add(info);
+
+                            if (isMonday)
+                            {
+                                value_tmp = value_tmp.AddDays(2);
+                            }
+                            cst = DataConversion.DateTimeToUInt32(value_tmp.AddMinutes(690));
+                            info.index = count + 481;
+                            info.time = cst;
+                            info.isNotDraw = true;
+                            list.Add(info);
+
+                            // This moves count forward by one whole 603-minute day; the last
+                            // marker of the block is at count - 1.
+                            count += (330 + 603 - 330);
+
+                            cst = DataConversion.DateTimeToUInt32(value_tmp.AddMinutes(930));
+                            info.index = count - 1;
+                            info.time = cst;
+                            info.isNotDraw = true;
+                            list.Add(info);
+                        }
+                    }
+
+
+
+
+                    // Today's markers follow all history blocks; the first one shows a date only
+                    // when history days come before it.
+                    info = new xCoordDateInfo();
+                    info.index = count;
+                    info.time = Time[0];
+                    info.isToDayOneIndex = true;
+                    if (ind > 0)
+                    {
+                        info.isDisDate = true;
+                    }
+                    list.Add(info);
+
+                    info = new xCoordDateInfo();
+                    // 150, 330, 481 and 602 are the offsets of 23:30, 02:30, 11:30 and 15:30
+                    // inside the HK1 Time array.
+                    info.index = 150 + count;
+                    info.time = Time[150];
+                    list.Add(info);
+
+                    info = new xCoordDateInfo();
+                    info.index = 330 + count;
+                    info.time = Time[330];
+                    list.Add(info);
+
+                    info = new xCoordDateInfo();
+                    info.index = 481 + count;
+                    info.time = Time[481];
+                    list.Add(info);
+
+                    info = new xCoordDateInfo();
+                    info.index = 602 + count;
+                    info.time = Time[602];
+                    info.isNotDraw = true;
+                    list.Add(info);
+                }
+                else
+                {
+                    if (g.hisDates != null && g.hisDates.Length > 0)
+                    {
+                        for (; ind < g.hisDates.Length; ind++)
+                        {
+                            //刷新数据
+                            DateTime value_tmp = DateTime.Now;
+                            value_tmp = DataConversion.Int32ToDate(g.hisDates[ind]);
+                            value_tmp = value_tmp.AddDays(-1);
+
+                            // Each history day starts at 06:00 of the day before its date and ends
+                            // at 05:59 on its date, 1440 minutes later.
+                            UInt32 cst = DataConversion.DateTimeToUInt32(value_tmp.AddMinutes(360));
+                            info = new xCoordDateInfo();
+                            info.index = count;
+                            info.time = cst;
+                            info.isDisDate = true;
+                            list.Add(info);
+
+                            count += 1440;
+                            info = new xCoordDateInfo();
+                            value_tmp = value_tmp.AddDays(1);
+                            cst = DataConversion.DateTimeToUInt32(value_tmp.AddMinutes(359));
+                            info.index = count - 1;
+                            info.time = cst;
+                            info.isNotDraw = true;
+                            list.Add(info);
+
+                        }
+                    }
+
+
+
+
+                    info = new xCoordDateInfo();
+                    info.index = count;
+                    info.time = Time[0];
+                    info.isToDayOneIndex = true;
+                    if (ind > 0)
+                    {
+                        info.isDisDate = true;
+                    }
+                    list.Add(info);
+
+                    info = new xCoordDateInfo();
+                    // Offset 360 is midnight inside the 06:00-based day, and 1439 is its last
+                    // minute, 05:59.
+                    info.index = 360 + count;
+                    info.time = Time[360];
+                    list.Add(info);
+
+                    info = new xCoordDateInfo();
+                    info.index = 1439 + count;
+                    info.time = Time[1439];
+                    info.isNotDraw = true;
+                    list.Add(info);
+                }
+
+                this.hk(list);
+            }
+        }
+
+        private delegate void DateInfoCallback(List<xCoordDateInfo> p0);
+
+        /// <summary>
+        /// 更新显示分时图内容，线程等待，这个是显示的同步线程，出错则直接退出
+        /// </summary>
+        private void hk(List<xCoordDateInfo> e)
+        {
+            // MethodCompleted runs on a thread-pool thread, so setting DateInfo and painting are
+            // sent to the UI thread with Invoke.
+            if (gt.InvokeRequired)
+            {
+                DateInfoCallback d = hk;
+                gt.Invoke(d, new object[] { e });
+            }
+            else
+            {
+                gt.DateInfo = e;
+                gt.paintAll();
+            }
+        }
+
+        #region 应答键盘命令
+
+        /// <summary>
+        /// 供父窗体调用
+        /// </summary>
+        /// <param name="msg"></param>
+        /// <param name="keyData"></param>
+        public void SetCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && this.he.Visible)
+            {
+                this.he.Hide();
+            }
+        }
+
+        /// <summary>
+        /// 键盘命令处理方法
+        /// </summary>
+        /// <param name="msg"></param>
+        /// <param name="keyData"></param>
+        /// <returns></returns>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            graphicRegionStatus v_status;
+            switch (keyData)
+            {
+                case Keys.Left:
+                    //当光标时 左右键显示一页区域单位
+                    this.gu.ShowCursor(this.gt.ShowCursor);
+                    this.gt.processCmdKey(ref msg, keyData);
+                    v_status = this.gu.getRegionStatus(0);
+                    this.hk(v_status._vStatus._curIndex);
+                    break;
+                case Keys.Right:
+                    this.gu.ShowCursor(this.gt.ShowCursor);
+                    this.gt.processCmdKey(ref msg, keyData);
+                    v_status = this.gu.getRegionStatus(0);
+                    this.hk(v_status._vStatus._curIndex);
+                    break;
+                case Keys.Up:
+                    // Up removes one history day and needs no request, because the remaining days
+                    // are already stored.
+                    if (this.hh > 0)
+                    {
+                        changeHistoryShow(this.hh - 1);
+                    }
+                    break;
+                case Keys.Down:
+                    // Down allows up to 3 here, but changeHistoryShow caps non-HK1 markets at 1;
+                    // the request is still sent with the capped hh.
+                    if (hh < 3)
+                    {
+                        changeHistoryShow(this.hh + 1);
+                        AddRequst();
+                    }
+                    break;
+                case Keys.Escape:
+                    if (he.Visible)
+                    {
+                        he.Hide();
+                        // Returning false after hiding the panel leaves the Escape key to the
+                        // normal processing of the form.
+                        return false;
+                    }
+                    break;
+            }
+
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
+        /// 在浮动框中显示光标所在位置的数据
+        /// </summary>
+        /// <param name="e"></param>
+        private void hk(int e)
+        {
+            // The cursor index is used on hb directly, so hb must already be filled and match the
+            // drawn data.
+            if (hb == null)
+            {
+                return;
+            }
+            if (hb.Length <= 0)
+            {
+                return;
+            }
+
+            float target_y = 0;
+            for (int i = 0; i < gu.getRegionCount(); i++)
+            {
+                if (gu.getRegionView(i).isPointYInsideGfxRect())
+                {
+                    target_y = gu.getRegionView(i).GetYData();
+                    break;
+                }
+            }
+            this.he.SetValue(this.gv, this.hg, hb[e], target_y, this.gy.qsp);
+        }
+
+        #endregion
+
+        #region 历史天数显示
+
+        private int hh;
+
+        /// <summary>
+        /// 外部调用，改变历史天数数据--0--3
+        /// </summary>
+        /// <param name="hisCount"></param>
+        public void changeHistoryShow(int hisCount)
+        {
+            // Negative counts are treated as 0; HK1 allows up to 3 history days, other markets 1.
+            if (hisCount < 0)
+            {
+                hisCount = 0;
+            }
+            int minCount = 0;
+            if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+            {
+                if (hisCount > 3)
+                {
+                    hisCount = 3;
+                }
+                minCount = 603;
+            }
+            else
+            {
+                if (hisCount > 1)
+                {
+                    hisCount = 1;
+                }
+                minCount = 1440;
+            }
+
+            if (hh <= 0)
+            {
+                if (hisCount > 0)
+                {
+                    this.hh = hisCount;
+                    // The controller gets hh + 1 days because today is always drawn after the
+                    // history days.
+                    gu.showHistoryMinutes(this.hh + 1, minCount);
+                    hk();
+                }
+            }
+            else if (hh > 0)
+            {
+                if (hisCount == 0)
+                {
+                    this.hh = 0;
+                    gu.showHistoryMinutes(this.hh + 1, minCount);
+                    hk();
+                    return;
+                }
+                if (hh != hisCount)
+                {
+                    this.hh = hisCount;
+                    gu.showHistoryMinutes(this.hh + 1, minCount);
+                    hk();
+                }
+            }
+        }
+
+        #endregion
+
+        #region 添加请求功能
+
+        /// <summary>
+        /// 请求历史分时图 请求历史分时数据的事件（对于支持查看多个历史分时图的实现必须重载该方法）
+        /// </summary>
+        /// <param name="dataUpdate"></param>
+        public delegate void delegateRequstHistoryMinute(DataUpdate dataUpdate);
+        /// 请求历时分时图
+        private delegateRequstHistoryMinute hj;
+        /// <summary>
+        /// 请求历史分时图的事件
+        /// </summary>
+        public event delegateRequstHistoryMinute RequstHistoryMinute
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.hj = (delegateRequstHistoryMinute)System.Delegate.Combine(this.hj, value);
+
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.hj = (delegateRequstHistoryMinute)System.Delegate.Remove(this.hj, value);
+            }
+        }
+
+        /// <summary>
+        /// 增加分时图请求 --当前分支显示的数量==this.----
+        /// </summary>
+        public void AddRequst()
+        {
+            //构造小结结构 并请求历史分钟
+            DataUpdate v;
+            v = new DataUpdate();
+            v.isSubscribe = false;
+            v.isUpdateFromServer = false;
+
+
+            v.bdataType = RequstType.MIN;
+
+            Requst_0x15 v1;
+            v1 = new Requst_0x15();
+            // iStep is the number of history days wanted, read after changeHistoryShow has clamped
+            // it.
+            v1.iStep = this.hh;
+            v1.sCode = this.gv.code;
+            Market market = null;
+            PublicLibrary.Data.GetMarket(gv.marketname, ref market);
+            v1.iTradeTime = market.iTodayDate;
+            v.ob = v1;
+            // The tag joins the code and the request type, so each instrument has one tag for
+            // history-minute requests.
+            v.sTag = this.gv.code + v.bdataType.ToString();
+            v.CodeIndex = this.gv;
+
+            if (hj != null)
+            {
+                hj(v);
+            }
+        }
+
+        #endregion
+
+        #region 用户线
+
+        /// <summary>
+        /// 用户线是否有焦点
+        /// </summary>
+        public bool UserLineFocused
+        {
+            get
+            {
+                return this.gt.UserLineFocused;
+            }
+        }
+
+        /// <summary>
+        /// 删除用户选中的用户线
+        /// </summary>
+        public void DeleteUserLine()
+        {
+            this.gt.DeleteUserLine();
+        }
+        #endregion
+    }
+}
