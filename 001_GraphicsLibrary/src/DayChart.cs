@@ -35,7 +35,7 @@ namespace GraphicsLibrary
         private UserControl1 gszb;                          //十字光标线。
         public UCZiBiaoToolBar _ZBtoolBar;                  //指标切换视图。
         private int count = 0;                              //指定List填充指数量。
-        PublicLibrary.Struct.CycleType type = PublicLibrary.Struct.CycleType.day;
+        PublicLibrary.Struct.CycleType type = PublicLibrary.Struct.CycleType.cycle_day;
         #endregion
 
         #region 构造
@@ -196,7 +196,7 @@ namespace GraphicsLibrary
             iManager.indicatorManager _Ind = iManager.indicatorManager.getInstance();
             // Cycles whose enum value is below day use a minute axis, and day and longer use a
             // date axis. This depends on the enum order of CycleType.
-            if ((int)cycle < (int)PublicLibrary.Struct.CycleType.day)
+            if ((int)cycle < (int)PublicLibrary.Struct.CycleType.cycle_day)
             {
                 this.g_regionController.setDateCoordType(coordType.MINS);
             }

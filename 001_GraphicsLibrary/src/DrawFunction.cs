@@ -86,6 +86,7 @@ namespace GraphicsLibrary
 
             g_target.ReleaseHdc(hTargetDC.Handle);
             g_src.ReleaseHdc(hSrcDC.Handle);
+            g_target.Flush();
         }
 
         public static void RenderBufferedGraphics(Graphics g_src, Graphics g_target, Rectangle rectSrc)

@@ -217,6 +217,7 @@ namespace GraphicsLibrary
                 try
                 {
                     bufferedGraphics.Render();
+                    graphic.Flush();
                 }
                 catch (ArgumentException ex)
                 {

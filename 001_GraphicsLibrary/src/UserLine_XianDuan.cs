@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using CalroVel.UI.GraphicsView;
 using CalroVel.UI;
 
 namespace GraphicsLibrary

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CalroVel.UI;
-using CalroVel.UI.TouchTool;
 
 namespace GraphicsLibrary
 {

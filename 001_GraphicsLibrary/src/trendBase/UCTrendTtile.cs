@@ -1,5 +1,5 @@
 using PublicLibrary;
-using PublicLibrary.Data;
+using static PublicLibrary.Data;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

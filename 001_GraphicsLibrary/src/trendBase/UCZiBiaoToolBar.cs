@@ -1,6 +1,6 @@
 using CalroVel.UI;
 using PublicLibrary;
-using PublicLibrary.Data;
+using static PublicLibrary.Data;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -56,9 +56,9 @@ namespace GraphicsLibrary.trendBase
 
     public UCZiBiaoToolBar()
     {
+      this.mGroupOfAllTab = new UCZiBiaoToolBar.GroupOfTabStructure();
       this.Size = new Size(100, 20);
       this.CanAllowFocus = false;
-      this.mGroupOfAllTab = new UCZiBiaoToolBar.GroupOfTabStructure();
       this.mtsFirstButton = new UCZiBiaoToolBar.TabStructure();
       this.mtsFirstButton.name = "<<";
       this.mtsFirstButton.TabKind = UCZiBiaoToolBar.TabKind.isTitleButton_ZhiBiao;

@@ -1,5 +1,5 @@
 using PublicLibrary;
-using PublicLibrary.Data;
+using static PublicLibrary.Data;
 using PublicLibrary.Struct;
 using System;
 using System.ComponentModel;

@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+
+namespace PublicLibrary
+{
+    /// <summary>
+    /// Files under the application's folder.
+    /// </summary>
+    public static class FilePaths
+    {
+        /// <summary>
+        /// The data folder, made when missing; ends with a separator.
+        /// </summary>
+        public static string DataPath
+        {
+            get
+            {
+                string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+                Directory.CreateDirectory(path);
+                return path + Path.DirectorySeparatorChar;
+            }
+        }
+
+        /// <summary>
+        /// The favourite indicators that the indicator tab bar shows.
+        /// </summary>
+        public static string user_favouriteIndicator = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "favouriteIndicator.xml");
+    }
+}
