@@ -45,7 +45,7 @@ namespace GraphicsLibrary
 
             pnt_Y = max_Y - (max_Y - min_Y) * 0.382f;
             gr.DrawLine(p2, grv.GfxRect.Left, pnt_Y, grv.GfxRect.Right, pnt_Y);//0.382
-            gr.DrawString("38,2%", grv.userLineTextFont, sb, grv.GfxRect.Left, pnt_Y);
+            gr.DrawString("38.2%", grv.userLineTextFont, sb, grv.GfxRect.Left, pnt_Y);
 
             pnt_Y = max_Y - (max_Y - min_Y) * 0.618f;
             gr.DrawLine(p2, grv.GfxRect.Left, pnt_Y, grv.GfxRect.Right, pnt_Y);//0.618

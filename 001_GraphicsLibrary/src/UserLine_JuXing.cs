@@ -25,8 +25,8 @@ namespace GraphicsLibrary
             // placement before the user drags the end point.
             if (!startDataPoint.Equals(endDataPoint))
             {
-                Point pt1 = LineHelper.v(grv, startDataPoint);
-                Point pt2 = LineHelper.v(grv, endDataPoint);
+                Point pt1 = LineHelper.userLinePointToGrvPoint(grv, startDataPoint);
+                Point pt2 = LineHelper.userLinePointToGrvPoint(grv, endDataPoint);
 
 
                 // Rectangle needs a top-left corner and positive size, so the corner is chosen
@@ -86,7 +86,7 @@ namespace GraphicsLibrary
                     this.pointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { pt1, pt2 });
                 }
                 else
-                    this.pointRects = LineHelper.v(grv.GfxRect, new Point[] { pt1, pt2 }); 
+                    this.pointRects = LineHelper.FormatRect(grv.GfxRect, new Point[] { pt1, pt2 }); 
             }
         }
 
@@ -97,15 +97,15 @@ namespace GraphicsLibrary
             if ((startDataPoint.DataPoint_XIndex >= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex <= startDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= endDataPoint.DataPoint_XIndex)
                 || (startDataPoint.DataPoint_XIndex <= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= startDataPoint.DataPoint_XIndex && grv.VStatues._curIndex <= endDataPoint.DataPoint_XIndex))
             {
-                float xCoord1 = grv.ds(startDataPoint.DataPoint_XIndex);
-                float xCoord2 = grv.ds(endDataPoint.DataPoint_XIndex);
+                float xCoord1 = grv.GetGrvPointFromDataIndex(startDataPoint.DataPoint_XIndex);
+                float xCoord2 = grv.GetGrvPointFromDataIndex(endDataPoint.DataPoint_XIndex);
 
                 // A hit allows 3 pixels either side of the mouse X.
                 float minXCoord = point.X - 3;
                 float maxXCoord = point.X + 3;
 
-                float yCoord1 = grv.ds(startDataPoint.DataPoint_YData);
-                float yCoord2 = grv.ds(endDataPoint.DataPoint_YData);
+                float yCoord1 = grv.GetGrvPointFromDataPrice(startDataPoint.DataPoint_YData);
+                float yCoord2 = grv.GetGrvPointFromDataPrice(endDataPoint.DataPoint_YData);
 
                 // The vertical band runs 10 pixels above and 5 below the point's Y, so it is
                 // uneven on purpose.

@@ -26,8 +26,8 @@ namespace GraphicsLibrary
         {
             if (!startDataPoint.Equals(endDataPoint))
             {
-                Point pt1 = LineHelper.v(grv, startDataPoint);
-                Point pt2 = LineHelper.v(grv, endDataPoint);
+                Point pt1 = LineHelper.userLinePointToGrvPoint(grv, startDataPoint);
+                Point pt2 = LineHelper.userLinePointToGrvPoint(grv, endDataPoint);
 
                 int y1 = pt1.Y;
                 int y2 = pt2.Y;
@@ -106,7 +106,7 @@ namespace GraphicsLibrary
                         this.PointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { pt1, pt2 });
                     }
                     else
-                        this.PointRects = LineHelper.v(grv.GfxRect, new Point[] { pt1, pt2 });
+                        this.PointRects = LineHelper.FormatRect(grv.GfxRect, new Point[] { pt1, pt2 });
                 }
             }
         }
@@ -117,14 +117,14 @@ namespace GraphicsLibrary
         /// </summary>
         public override bool PointAtLine(graphicRegionView grv, Point point, ref hitInfo info)
         {
-            float xCoord1 = grv.ds(startDataPoint.DataPoint_XIndex);
-            float xCoord2 = grv.ds(endDataPoint.DataPoint_XIndex);
+            float xCoord1 = grv.GetGrvPointFromDataIndex(startDataPoint.DataPoint_XIndex);
+            float xCoord2 = grv.GetGrvPointFromDataIndex(endDataPoint.DataPoint_XIndex);
 
             float minXCoord = point.X - 3;
             float maxXCoord = point.X + 3;
 
-            float yCoord1 = grv.ds(startDataPoint.DataPoint_YData);
-            float yCoord2 = grv.ds(endDataPoint.DataPoint_YData);
+            float yCoord1 = grv.GetGrvPointFromDataPrice(startDataPoint.DataPoint_YData);
+            float yCoord2 = grv.GetGrvPointFromDataPrice(endDataPoint.DataPoint_YData);
 
 
             float minY = yCoord1 - 10;

@@ -21,7 +21,7 @@ namespace GraphicsLibrary
 
             // Start and end both begin at the click, so Draw skips the shape until the end point
             // moves away.
-            drawUserLineDataPoint dp = LineHelper.v(grv, p);
+            drawUserLineDataPoint dp = LineHelper.grvPointToUserLinePoint(grv, p);
            
 
             focused = true;
@@ -31,7 +31,7 @@ namespace GraphicsLibrary
             // The extra point starts 20 pixels below the click, so the channel begins with a
             // visible second line.
             p.Y += 20;
-            dp = LineHelper.v(grv, p);
+            dp = LineHelper.grvPointToUserLinePoint(grv, p);
             extraDataPoint = dp;
 
         }
@@ -41,8 +41,8 @@ namespace GraphicsLibrary
 
             if (!startDataPoint.Equals(endDataPoint))
             {
-                Point pt1 = LineHelper.v(grv, startDataPoint);
-                Point pt2 = LineHelper.v(grv, endDataPoint);
+                Point pt1 = LineHelper.userLinePointToGrvPoint(grv, startDataPoint);
+                Point pt2 = LineHelper.userLinePointToGrvPoint(grv, endDataPoint);
 
                 Point pt3, pt4;
                 // Both ends are extended to the plot edges; the line is drawn only when both
@@ -56,7 +56,7 @@ namespace GraphicsLibrary
 
                 if (extraDataPoint.HasValue)
                 {
-                    pt5 = LineHelper.v(grv, extraDataPoint.Value);
+                    pt5 = LineHelper.userLinePointToGrvPoint(grv, extraDataPoint.Value);
                     // pt6 is pt2 moved by the offset from pt1 to pt5, which keeps the second line
                     // parallel. Example: pt1 (10,50), pt2 (40,30), pt5 (10,70) gives pt6 (40,50).
                     pt6 = new Point(pt2.X + (pt5.X - pt1.X), pt2.Y + (pt5.Y - pt1.Y));
@@ -70,7 +70,7 @@ namespace GraphicsLibrary
                         this.pointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { pt1, pt2, pt5 });
                     }
                     else
-                        this.pointRects = LineHelper.v(grv.GfxRect, new Point[] { pt1, pt2, pt5 });
+                        this.pointRects = LineHelper.FormatRect(grv.GfxRect, new Point[] { pt1, pt2, pt5 });
                 }
                 else
                 {
@@ -79,7 +79,7 @@ namespace GraphicsLibrary
                         this.pointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { pt1, pt2 });
                     }
                     else
-                        this.pointRects = LineHelper.v(grv.GfxRect, new Point[] { pt1, pt2 });
+                        this.pointRects = LineHelper.FormatRect(grv.GfxRect, new Point[] { pt1, pt2 });
                     
                 }
             }
@@ -90,16 +90,16 @@ namespace GraphicsLibrary
         /// </summary>
         public override bool PointAtLine(graphicRegionView grv, Point point, ref hitInfo info)
         {
-            float xCoord1 = grv.ds(startDataPoint.DataPoint_XIndex);
-            float xCoord2 = grv.ds(endDataPoint.DataPoint_XIndex);
-            float xCoord3 = grv.ds(extraDataPoint.Value.DataPoint_XIndex);
+            float xCoord1 = grv.GetGrvPointFromDataIndex(startDataPoint.DataPoint_XIndex);
+            float xCoord2 = grv.GetGrvPointFromDataIndex(endDataPoint.DataPoint_XIndex);
+            float xCoord3 = grv.GetGrvPointFromDataIndex(extraDataPoint.Value.DataPoint_XIndex);
 
             float minXCoord = point.X - 3;
             float maxXCoord = point.X + 3;
 
-            float yCoord1 = grv.ds(startDataPoint.DataPoint_YData);
-            float yCoord2 = grv.ds(endDataPoint.DataPoint_YData);
-            float yCoord3 = grv.ds(extraDataPoint.Value.DataPoint_YData);
+            float yCoord1 = grv.GetGrvPointFromDataPrice(startDataPoint.DataPoint_YData);
+            float yCoord2 = grv.GetGrvPointFromDataPrice(endDataPoint.DataPoint_YData);
+            float yCoord3 = grv.GetGrvPointFromDataPrice(extraDataPoint.Value.DataPoint_YData);
 
             float minY;
             float maxY;

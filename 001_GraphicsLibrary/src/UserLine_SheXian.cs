@@ -23,8 +23,8 @@ namespace GraphicsLibrary
         {
             if (!startDataPoint.Equals(endDataPoint))
             {
-                Point pt1 = LineHelper.v(grv, startDataPoint);
-                Point pt2 = LineHelper.v(grv, endDataPoint);
+                Point pt1 = LineHelper.userLinePointToGrvPoint(grv, startDataPoint);
+                Point pt2 = LineHelper.userLinePointToGrvPoint(grv, endDataPoint);
 
                 Point pt3;
                 // Only the forward direction from pt1 past pt2 is extended, so the line starts at
@@ -38,7 +38,7 @@ namespace GraphicsLibrary
                     this.pointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { pt1, pt2 });
                 }
                 else
-                    this.pointRects = LineHelper.v(grv.GfxRect, new Point[] { pt1, pt2 });
+                    this.pointRects = LineHelper.FormatRect(grv.GfxRect, new Point[] { pt1, pt2 });
             }
         }
 
@@ -48,14 +48,14 @@ namespace GraphicsLibrary
             // index past it can.
             if ((startDataPoint.DataPoint_XIndex >= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= endDataPoint.DataPoint_XIndex) || (startDataPoint.DataPoint_XIndex <= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= startDataPoint.DataPoint_XIndex))
             {
-                float xCoord1 = grv.ds(startDataPoint.DataPoint_XIndex);
-                float xCoord2 = grv.ds(endDataPoint.DataPoint_XIndex);
+                float xCoord1 = grv.GetGrvPointFromDataIndex(startDataPoint.DataPoint_XIndex);
+                float xCoord2 = grv.GetGrvPointFromDataIndex(endDataPoint.DataPoint_XIndex);
 
                 float minXCoord = point.X - 3;
                 float maxXCoord = point.X + 3;
 
-                float yCoord1 = grv.ds(startDataPoint.DataPoint_YData);
-                float yCoord2 = grv.ds(endDataPoint.DataPoint_YData);
+                float yCoord1 = grv.GetGrvPointFromDataPrice(startDataPoint.DataPoint_YData);
+                float yCoord2 = grv.GetGrvPointFromDataPrice(endDataPoint.DataPoint_YData);
 
                 float minY;
                 float maxY;

@@ -24,8 +24,8 @@ namespace GraphicsLibrary
             if (!startDataPoint.Equals(endDataPoint))
             {
 
-                Point pt1 = LineHelper.v(grv, startDataPoint);
-                Point pt2 = LineHelper.v(grv, endDataPoint);
+                Point pt1 = LineHelper.userLinePointToGrvPoint(grv, startDataPoint);
+                Point pt2 = LineHelper.userLinePointToGrvPoint(grv, endDataPoint);
                 // If either point lies inside or right of the plot left edge the segment is still
                 // drawn, and clipping is left to the Graphics object.
                 if (pt1.X < grv.GfxRect.Left && pt2.X < grv.GfxRect.Left)//两点都在坐标系左边时不绘制
@@ -46,7 +46,7 @@ namespace GraphicsLibrary
                     this.pointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { pt1, pt2 });
                 }
                 else
-                    this.pointRects = LineHelper.v(grv.GfxRect, new Point[] { pt1, pt2 });
+                    this.pointRects = LineHelper.FormatRect(grv.GfxRect, new Point[] { pt1, pt2 });
             }
         }
 
@@ -57,14 +57,14 @@ namespace GraphicsLibrary
             if ((startDataPoint.DataPoint_XIndex >= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex <= startDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= endDataPoint.DataPoint_XIndex)
                 || (startDataPoint.DataPoint_XIndex <= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= startDataPoint.DataPoint_XIndex && grv.VStatues._curIndex <= endDataPoint.DataPoint_XIndex))
             {
-                float xCoord1 = grv.ds(startDataPoint.DataPoint_XIndex);
-                float xCoord2 = grv.ds(endDataPoint.DataPoint_XIndex);
+                float xCoord1 = grv.GetGrvPointFromDataIndex(startDataPoint.DataPoint_XIndex);
+                float xCoord2 = grv.GetGrvPointFromDataIndex(endDataPoint.DataPoint_XIndex);
 
                 float minXCoord = point.X - 3;
                 float maxXCoord = point.X + 3;
 
-                float yCoord1 = grv.ds(startDataPoint.DataPoint_YData);
-                float yCoord2 = grv.ds(endDataPoint.DataPoint_YData);
+                float yCoord1 = grv.GetGrvPointFromDataPrice(startDataPoint.DataPoint_YData);
+                float yCoord2 = grv.GetGrvPointFromDataPrice(endDataPoint.DataPoint_YData);
 
                 float minY;
                 float maxY;

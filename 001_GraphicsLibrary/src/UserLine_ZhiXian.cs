@@ -31,36 +31,36 @@ namespace GraphicsLibrary
         {
             if(!startDataPoint.Equals(endDataPoint))
             {
-                Point p1 = LineHelper.v(grv, startDataPoint);
-                Point p2 = LineHelper.v(grv, endDataPoint);
+                Point p1 = LineHelper.userLinePointToGrvPoint(grv, startDataPoint);
+                Point p2_pnt = LineHelper.userLinePointToGrvPoint(grv, endDataPoint);
                 Point tp1;
                 Point tp2;
                 // Each end is clipped against GfxRect with the other end as direction; the line is
                 // drawn only if both clips succeed.
-                if(LineHelper.v(grv.GfxRect, p1, p2, out tp2) && LineHelper.v(grv.GfxRect, p2, p1, out tp1))
+                if(LineHelper.v(grv.GfxRect, p1, p2_pnt, out tp2) && LineHelper.v(grv.GfxRect, p2_pnt, p1, out tp1))
                 {
                     gr.DrawLine(p, tp1, tp2);
                 }
                 // pointRects is refreshed on every draw, so hit rects follow the current scroll
                 // and zoom.
                 if (Focused)
-                    pointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { p1, p2 });
+                    pointRects = grv.DrawFocusedFlagOnPoint(gr, new Point[] { p1, p2_pnt });
                 else
-                    pointRects = LineHelper.v(grv.GfxRect, new Point[] { p1, p2 });
+                    pointRects = LineHelper.FormatRect(grv.GfxRect, new Point[] { p1, p2_pnt });
             }
         }
 
         public override bool PointAtLine(graphicRegionView grv, Point point, ref hitInfo info)
         {
-            float xx1 = grv.ds(startDataPoint.DataPoint_XIndex);
-            float xx2 = grv.ds(endDataPoint.DataPoint_XIndex);
+            float xx1 = grv.GetGrvPointFromDataIndex(startDataPoint.DataPoint_XIndex);
+            float xx2 = grv.GetGrvPointFromDataIndex(endDataPoint.DataPoint_XIndex);
             // Horizontal tolerance is 3 pixels each side of the mouse, with strict bounds: X of 10
             // matches end points at 8 through 12.
             float mouseP1 = point.X - 3;
             float mouseP2 = point.X + 3;
 
-            float yy1 = grv.ds(startDataPoint.DataPoint_YData);
-            float yy2 = grv.ds(endDataPoint.DataPoint_YData);
+            float yy1 = grv.GetGrvPointFromDataPrice(startDataPoint.DataPoint_YData);
+            float yy2 = grv.GetGrvPointFromDataPrice(endDataPoint.DataPoint_YData);
             float top = 0,bottom = 0;
             // Equal X indexes would divide by zero below, so a vertical line is handled here and
             // any hit in this column counts as on the line.

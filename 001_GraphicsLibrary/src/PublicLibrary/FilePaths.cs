@@ -25,5 +25,10 @@ namespace PublicLibrary
         /// The favourite indicators that the indicator tab bar shows.
         /// </summary>
         public static string user_favouriteIndicator = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "favouriteIndicator.xml");
+
+        /// <summary>
+        /// The chart regions and their indicators for each kind of x axis.
+        /// </summary>
+        public static string regionLayout = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "regionLayout.xml");
     }
 }
