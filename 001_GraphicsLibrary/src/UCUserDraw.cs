@@ -50,6 +50,7 @@ namespace GraphicsLibrary
         {
             InitializeComponent();
             InitGuiX();
+            graphicView.userDraw = this;
         }
 
 
@@ -397,7 +398,7 @@ namespace GraphicsLibrary
             this.btn6.SupportsTransparentBackColor = true;
             this.btn6.TabIndex = 0;
             this.btn6.TabStop = false;
-            this.btn6.ToolTip = "平行线";
+            this.btn6.ToolTip = "矩形";
             this.btn6.Click += new System.EventHandler(this.OnDrawLineTypeSelected);
             //
             // btn8
@@ -433,7 +434,7 @@ namespace GraphicsLibrary
             this.btn7.SupportsTransparentBackColor = true;
             this.btn7.TabIndex = 0;
             this.btn7.TabStop = false;
-            this.btn7.ToolTip = "矩形";
+            this.btn7.ToolTip = "平行线";
             this.btn7.Click += new System.EventHandler(this.OnDrawLineTypeSelected);
             //
             // btn11

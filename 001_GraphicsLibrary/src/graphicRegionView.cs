@@ -339,7 +339,7 @@ namespace GraphicsLibrary
 
         public class PageTypeOfDrawLinesData
         {
-            internal readonly Dictionary<string, StockOfDrawLinesData> stocks = new Dictionary<string, StockOfDrawLinesData>();
+            private readonly Dictionary<string, StockOfDrawLinesData> stocks = new Dictionary<string, StockOfDrawLinesData>();
 
             /// <summary>
             /// The instrument's lines, or null when it has none.
@@ -348,6 +348,17 @@ namespace GraphicsLibrary
             {
                 StockOfDrawLinesData stock;
                 stocks.TryGetValue(code ?? string.Empty, out stock);
+                return stock;
+            }
+
+            public StockOfDrawLinesData FindOrCreateStockOfDrawLinesData(string code)
+            {
+                StockOfDrawLinesData stock = FindStockOfDrawLinesData(code);
+                if (stock == null)
+                {
+                    stock = new StockOfDrawLinesData();
+                    stocks.Add(code ?? string.Empty, stock);
+                }
                 return stock;
             }
         }

@@ -166,7 +166,9 @@ namespace GraphicsLibrary.Tests
                 chart.DouBClick += () => doubleClicks++;
                 chart.MouseDownn += (s, e) => presses++;
 
-                Ui.Call(view, "OnMouseDown", Ui.Mouse(100, 100));
+                graphicRegionView main = view.GRegionList[0];
+                Ui.Call(view, "OnMouseDown", Ui.Mouse((int)main.GetGrvPointFromDataIndex(12), 100));
+                Assert.Equal(12, main.VStatues._curIndex);
                 Ui.Call(view, "OnDoubleClick", EventArgs.Empty);
                 Assert.Equal(1, presses);
                 Assert.Equal(1, doubleClicks);
@@ -175,12 +177,11 @@ namespace GraphicsLibrary.Tests
 
                 Key(chart, Keys.Left);
                 Key(chart, Keys.Left);
-                Assert.Equal(17, view.GRegionList[0].VStatues._curIndex);
-                Assert.Equal(Bars(20)[17], (q_dayBase)Field<object[]>(box, "values")[0]);
+                Assert.Equal(10, main.VStatues._curIndex);
+                Assert.Equal(Bars(20)[10], (q_dayBase)Field<object[]>(box, "values")[0]);
                 Key(chart, Keys.Right);
-                Assert.Equal(Bars(20)[18], (q_dayBase)Field<object[]>(box, "values")[0]);
+                Assert.Equal(Bars(20)[11], (q_dayBase)Field<object[]>(box, "values")[0]);
 
-                graphicRegionView main = view.GRegionList[0];
                 int x = (int)main.GetGrvPointFromDataIndex(3);
                 Ui.Call(view, "OnMouseMove", Ui.Mouse(x, main.GfxRect.Top + 10));
                 Assert.Equal(3, main.VStatues._curIndex);
