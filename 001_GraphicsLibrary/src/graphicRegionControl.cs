@@ -97,14 +97,22 @@ namespace GraphicsLibrary
         }
 
         /// <summary>
-        /// The bars or minutes the lines were computed from: their count bounds the cursor, and
-        /// the last slots are shown with the cursor on the last one.
+        /// The bars or minutes the lines were computed from: their count bounds the cursor. A new
+        /// count shows the last slots with the cursor on the last one; the same data refreshed
+        /// keep the shown range and cursor.
         /// </summary>
         public void setUserObj(object data)
         {
             ICollection collection = data as ICollection;
-            view.DataCount = collection == null ? 0 : collection.Count;
-            int end = view.DataCount - 1;
+            int count = collection == null ? 0 : collection.Count;
+            graphicViewStatus status = view.ViewStatus;
+            if (count == view.DataCount)
+            {
+                setShowRange(status._showBeginIndex, status._showEndIndex, status._curIndex);
+                return;
+            }
+            view.DataCount = count;
+            int end = count - 1;
             setShowRange(end - view.FixedDisplayDistance + 1, end, end);
         }
 

@@ -39,6 +39,7 @@ namespace CalroVel.UI.Tests
             Ui.Call(grid, "OnMouseDown", Ui.Mouse(priceHeaderX, 5));
             Assert.Equal(new[] { "100", "10", "9" }, Column(grid, 1));
             Assert.Equal(new[] { 0, 1, 2 }, Enumerable.Range(0, 3).Select(i => grid.Rows[i].Index).ToArray());
+            Assert.Equal(new[] { "Name", "Price" }, grid.Header.Cells.Select(c => c.DisplayText));
         }
 
         [Fact]

@@ -28,6 +28,12 @@ namespace GraphicsLibrary.Tests
             view.processCmdKey(ref msg, Keys.Right);
             Assert.Equal(new[] { 70, 119, 119 }, new[] { status._showBeginIndex, status._showEndIndex, status._curIndex });
             Assert.False(view.processCmdKey(ref msg, Keys.Up));
+
+            view.processCmdKey(ref msg, Keys.Left);
+            control.setUserObj(ChartTests.Bars(120));
+            Assert.Equal(118, status._curIndex);
+            control.setUserObj(ChartTests.Bars(121));
+            Assert.Equal(new[] { 71, 120, 120 }, new[] { status._showBeginIndex, status._showEndIndex, status._curIndex });
         }
 
         [Fact]

@@ -22,9 +22,15 @@ namespace CalroVel.UI.Grid
             get { return columns[index]; }
         }
 
+        /// <summary>
+        /// Adds the column, and its cell to the header and to every row.
+        /// </summary>
         public void Add(Column column)
         {
             columns.Add(column);
+            grid.Header.Init(grid);
+            for (int i = 0; i < grid.Rows.Count; i++)
+                grid.Rows[i].Cells.Add(new Cell(new GridViewCellStyle()));
         }
     }
 }
