@@ -173,6 +173,7 @@ namespace CalroVel.UI
 
             _lblMessage.Text = text;
             this.Text = caption;
+            _lblTitle.Text = caption;
             _btn1.Text = button1Text;
             _btn2.Text = button2Text;
             _btn3.Text = button3Text;

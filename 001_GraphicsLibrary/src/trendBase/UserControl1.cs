@@ -255,7 +255,7 @@ namespace GraphicsLibrary.trendBase
           layoutRectangle1.Y += this.fontHeight * 2f;
           e.Graphics.DrawString(this.q_Min.cjl.ToString(), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Min.cjje, "N2", format), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Min.cjje, "N2"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
         }
       }
       // The panel's height follows its content: last label row plus two rows. Setting Height
