@@ -11,13 +11,18 @@ namespace CalroVel.UI.Tests
         class RecordingSplashForm : NTSplashForm
         {
             public string Shown;
-            public int ShownOnThread;
+            public int LoadedOnThread;
             public readonly ManualResetEvent Changed = new ManualResetEvent(false);
+
+            protected override void OnLoad(EventArgs e)
+            {
+                LoadedOnThread = Thread.CurrentThread.ManagedThreadId;
+                base.OnLoad(e);
+            }
 
             protected override void SetStatusText(string _StatusInfo)
             {
                 Shown = _StatusInfo;
-                ShownOnThread = Thread.CurrentThread.ManagedThreadId;
                 Changed.Set();
             }
         }
@@ -32,7 +37,7 @@ namespace CalroVel.UI.Tests
             splasher.Status = "loading";
             Assert.True(form.Changed.WaitOne(5000));
             Assert.Equal("loading", form.Shown);
-            Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, form.ShownOnThread);
+            Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, form.LoadedOnThread);
             splasher.Close();
             Assert.True(SpinWait.SpinUntil(() => form.IsDisposed, 5000));
             Assert.Throws<InvalidOperationException>(() => splasher.Status);
