@@ -21,16 +21,27 @@ namespace GraphicsLibrary.Tests
             Ui.Call(view, "OnMouseUp", Left(to));
         }
 
+        /// <summary>
+        /// A drawing tool bar beside a day chart of 60 bars, as a host lays them out.
+        /// </summary>
+        static graphicView Host(Form form, string code, out UCUserDraw tools, out DayChart chart)
+        {
+            tools = new UCUserDraw { Dock = DockStyle.Right };
+            form.Controls.Add(tools);
+            chart = ChartTests.LoadedDayChart(form, code, 60);
+            graphicView view = ChartTests.View(chart, "g_gView");
+            view.paintAll();
+            return view;
+        }
+
         [Fact]
         public void ToolBarKindIsDrawnWithTheMouseSelectedDraggedAndDeleted()
         {
             using (Form form = ChartTests.Form(1000, 600))
             {
-                UCUserDraw tools = new UCUserDraw { Dock = DockStyle.Right };
-                form.Controls.Add(tools);
-                DayChart chart = ChartTests.LoadedDayChart(form, "W1", 60);
-                graphicView view = ChartTests.View(chart, "g_gView");
-                view.paintAll();
+                UCUserDraw tools;
+                DayChart chart;
+                graphicView view = Host(form, "W1", out tools, out chart);
                 graphicRegionView main = view.GRegionList[0];
                 Point a = new Point((int)main.GetGrvPointFromDataIndex(40), main.GfxRect.Top + 150);
                 Point b = new Point((int)main.GetGrvPointFromDataIndex(50), main.GfxRect.Top + 100);
@@ -64,12 +75,10 @@ namespace GraphicsLibrary.Tests
         {
             using (Form form = ChartTests.Form(1000, 600))
             {
-                UCUserDraw tools = new UCUserDraw { Dock = DockStyle.Right };
-                form.Controls.Add(tools);
-                DayChart chart = ChartTests.LoadedDayChart(form, "W2", 60);
+                UCUserDraw tools;
+                DayChart chart;
+                graphicView view = Host(form, "W2", out tools, out chart);
                 ChartTests.Instrument("W3");
-                graphicView view = ChartTests.View(chart, "g_gView");
-                view.paintAll();
                 graphicRegionView main = view.GRegionList[0];
                 Point a = new Point((int)main.GetGrvPointFromDataIndex(20), main.GfxRect.Top + 40);
                 tools.TypeOfDrawLine = ULType.GoldenLines;
