@@ -331,6 +331,7 @@ namespace GraphicsLibrary
             int count = (int)(fs.Length / P.q_dayBase.Size);
             byte[] allBuffData = new byte[fs.Length];
             fs.Read(allBuffData, 0, (int)fs.Length);
+            fs.Close();
             PublicLibrary.DataConversion.SetFromBytesToList<PublicLibrary.q_dayBase>(ref this._ListQDays,
                                                             PublicLibrary.q_dayBase.Size, allBuffData, 0, -1);
             // Uses hisIndex from the last Load, so Load must run before this for the instrument to

@@ -190,7 +190,7 @@ namespace Example
         }
 
         /// <summary>
-        /// Answers a history request with generated days, newest first.
+        /// Answers a history request with generated days, newest first, a moment after the request.
         /// </summary>
         static void AnswerHistory(DataUpdate update)
         {
@@ -206,7 +206,10 @@ namespace Example
                     HistoryMinutes = Minutes(date, (float)Quote().lastClose, 1440).ToArray()
                 };
             }
-            minute.LoadHisMinute(days);
+            // A quote server answers after the request has returned.
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) => { answer.Dispose(); minute.LoadHisMinute(days); };
+            answer.Start();
         }
 
         static Form CreateForm()

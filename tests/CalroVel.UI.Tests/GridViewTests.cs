@@ -95,6 +95,11 @@ namespace CalroVel.UI.Tests
             Assert.All(bars, p => Assert.True(p.Visible));
             Assert.Equal(60 + grid.ColumnMargin, grid.FixedHorizontalContentSize);
             Assert.Equal(2 + 60 + grid.ColumnMargin, grid.HorizontalContentSize);
+
+            grid.HorizontalContentLocation = -20;
+            Ui.Call(grid, "OnMouseDown", Ui.Mouse(60 + grid.ColumnMargin - 10, 5));
+            Assert.Equal(SortMode.Asc, grid.Columns[0].Sort);
+            Assert.Equal(SortMode.None, grid.Columns[1].Sort);
         }
     }
 }

@@ -143,6 +143,7 @@ namespace GraphicsLibrary.Tests
                 }
                 chart.LoadMsg();
                 Assert.Equal(bars, chart._ListQDays);
+                File.Create(FilePaths.DataPath + ConfigurationCenter.ConfigurationCenter.dayLineFile).Dispose();
                 graphicView view = View(chart, "g_gView");
                 Assert.Equal(12, view.DateInfo.Count);
 
@@ -186,6 +187,8 @@ namespace GraphicsLibrary.Tests
                 Ui.Call(view, "OnMouseMove", Ui.Mouse(x, main.GfxRect.Top + 10));
                 Assert.Equal(3, main.VStatues._curIndex);
                 Assert.Equal(Bars(20)[3], (q_dayBase)Field<object[]>(box, "values")[0]);
+                Assert.Equal(main.GetYData(), (float)Field<object[]>(box, "values")[1]);
+                Ui.Call(view, "OnMouseMove", Ui.Mouse(x, main.GfxRect.Top + 60));
                 Assert.Equal(main.GetYData(), (float)Field<object[]>(box, "values")[1]);
 
                 Assert.False(Key(chart, Keys.Escape));

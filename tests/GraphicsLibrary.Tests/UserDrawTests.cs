@@ -65,8 +65,12 @@ namespace GraphicsLibrary.Tests
                 Assert.Equal(30, line.StartDataPoint.DataPoint_XIndex);
                 Assert.Equal(50, line.EndDataPoint.DataPoint_XIndex);
 
+                graphicRegionView sub = view.GRegionList[1];
+                tools.TypeOfDrawLine = ULType.XianDuan;
+                Drag(view, new Point(a.X, sub.GfxRect.Top + 5), new Point(b.X, sub.GfxRect.Bottom - 5));
                 chart.DeleteUserLine();
-                Assert.Empty(main.uLines);
+                Assert.Same(line, Assert.Single(main.uLines));
+                Assert.Empty(sub.uLines);
             }
         }
 
@@ -84,6 +88,8 @@ namespace GraphicsLibrary.Tests
                 tools.TypeOfDrawLine = ULType.GoldenLines;
                 Drag(view, a, new Point(a.X + 60, a.Y + 60));
                 Assert.Single(main.uLines);
+                tools.TypeOfDrawLine = ULType.XianDuan;
+                Drag(view, new Point(a.X, view.GRegionList[1].GfxRect.Top + 5), new Point(a.X + 60, view.GRegionList[1].GfxRect.Bottom - 5));
 
                 chart.Load("W3", CycleType.cycle_day);
                 chart.LoadMsg(ChartTests.Bars(60), PublicLibrary.Data.GetQIndex("W3"), 60);
@@ -91,6 +97,7 @@ namespace GraphicsLibrary.Tests
                 chart.Load("W2", CycleType.cycle_day);
                 IUserLine back = Assert.Single(view.GRegionList[0].uLines);
                 Assert.IsType<UserLine_GoldLine>(back);
+                Assert.IsType<UserLine_XianDuan>(Assert.Single(view.GRegionList[1].uLines));
                 view.paintAll();
 
                 Ui.Call(view, "OnMouseDown", Left(new Point(5, view.GRegionList[0].GfxRect.Bottom - 5)));

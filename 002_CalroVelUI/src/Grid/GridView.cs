@@ -694,10 +694,12 @@ namespace CalroVel.UI.Grid
                 // sort. UpdateData sorts by the first column that is not None.
                 for (int iCol = 0; iCol < Columns.Count; iCol++)
                 {
-                    // The hit test subtracts only the scroll offset and walks the columns in order
-                    // from x = 0.
-                    if (e.X - this.horizontalContentLocation >= loc &&
-                        e.X - this.horizontalContentLocation < (loc + Columns[iCol].Width + ColumnMargin))
+                    // The hit test walks the columns in order from x = 0 and, as OnPaint does,
+                    // subtracts the scroll offset only for the scrolled columns; a scrolled column
+                    // under the fixed ones is hidden and not hit.
+                    int x = iCol < FixedColumnCount ? e.X : e.X - this.horizontalContentLocation;
+                    if (x >= loc && x < (loc + Columns[iCol].Width + ColumnMargin) &&
+                        (iCol < FixedColumnCount || e.X >= fixedHContentSize))
                     {
                         if (Columns[iCol].AllowSort)
                         {
