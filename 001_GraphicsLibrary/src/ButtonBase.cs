@@ -1,4 +1,4 @@
-using System.Drawing;
+﻿using System.Drawing;
 using System.Windows.Forms;
 
 namespace GraphicsLibrary
@@ -54,7 +54,8 @@ namespace GraphicsLibrary
             System.IntPtr pClick = (System.IntPtr)PublicLibrary.DataConversion.MAKELPARAM(1, 1);
             int n = pClick.ToInt32();
             // The state is saved and put back, so a simulated click leaves the hover, pushed or
-            // checked look as it was. The mouse-up handler would otherwise change it.
+            // checked look as it was. The mouse-up handler would otherwise change it. A checkable
+            // button keeps the look its toggle gave it.
             ButtonState status = ButtonState;          
 
             // SendMessage is synchronous, so the full down/up handling, including Click and any
@@ -63,7 +64,10 @@ namespace GraphicsLibrary
             PublicLibrary.WinAPI.SendMessage(this.Handle, PublicLibrary.WinAPI.WM_LBUTTONDOWN, PublicLibrary.WinAPI.MK_LBUTTON, n);
             PublicLibrary.WinAPI.SendMessage(this.Handle, PublicLibrary.WinAPI.WM_LBUTTONUP, 0, n);
 
-            ButtonState = status;
+            if (!(this is ButtonCheckable))
+            {
+                ButtonState = status;
+            }
         }
 
         private BorderStyle _BorderStyle = BorderStyle.FixedSingle;

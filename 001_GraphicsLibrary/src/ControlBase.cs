@@ -251,7 +251,7 @@ namespace GraphicsLibrary
         /// <returns></returns>
         private float getBasicFormula(string inStr, int WidthOrHeight)
         {
-            // The formula splits at the first '+', then the first '-', then '*', then '/'. Because
+            // The formula splits at a '+', then a '-', then '*', then '/'. Because
             // of that order, '*' and '/' bind tighter than '+' and '-'. A sign at index 0 is not
             // taken as an operator. Example: "2+3*4" splits to 2 + (3*4) = 14.
             int pFirst = inStr.IndexOf('+');
@@ -260,7 +260,12 @@ namespace GraphicsLibrary
                 return getBasicFormula("+", inStr, WidthOrHeight);
             }
 
-            pFirst = inStr.IndexOf('-');
+            // A '-' right after another operator is the sign of the number after it.
+            pFirst = inStr.LastIndexOf('-');
+            while (pFirst > 0 && "+-*/".IndexOf(inStr[pFirst - 1]) >= 0)
+            {
+                pFirst = inStr.LastIndexOf('-', pFirst - 1);
+            }
             if (pFirst > 0)
             {
                 return getBasicFormula("-", inStr, WidthOrHeight);
@@ -293,9 +298,13 @@ namespace GraphicsLibrary
             int pFirst = 0;
             string strLeft, strRight;
 
-            // The split is at the first occurrence, so the right side keeps the rest of the
-            // string. "10-2-3" becomes 10 - (2-3) = 11, not 5, and "8/4/2" becomes 8/(4/2) = 4.
-            pFirst = inStr.IndexOf(strOp);
+            // The split is at the last occurrence that is no sign, so the left side keeps the rest
+            // of the chain. "10-2-3" becomes (10-2) - 3 = 5, and "8/4/2" becomes (8/4)/2 = 1.
+            pFirst = inStr.LastIndexOf(strOp);
+            while (strOp == "-" && "+-*/".IndexOf(inStr[pFirst - 1]) >= 0)
+            {
+                pFirst = inStr.LastIndexOf('-', pFirst - 1);
+            }
             strLeft = inStr.Substring(0, pFirst);
             strRight = inStr.Substring(pFirst + 1);
 

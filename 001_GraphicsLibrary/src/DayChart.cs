@@ -325,13 +325,15 @@ namespace GraphicsLibrary
             string PathName = P.FilePaths.DataPath + C.dayLineFile;
             // OpenOrCreate creates an empty file if it is missing, so a missing file gives zero
             // bars and not an exception.
-            System.IO.FileStream fs = new System.IO.FileStream(PathName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-            // Each record is q_dayBase.Size bytes, so a 100-byte file with 20-byte records gives 5
-            // records.
-            int count = (int)(fs.Length / P.q_dayBase.Size);
-            byte[] allBuffData = new byte[fs.Length];
-            fs.Read(allBuffData, 0, (int)fs.Length);
-            fs.Close();
+            byte[] allBuffData;
+            using (System.IO.FileStream fs = new System.IO.FileStream(PathName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+            {
+                // Each record is q_dayBase.Size bytes, so a 100-byte file with 20-byte records
+                // gives 5 records.
+                int count = (int)(fs.Length / P.q_dayBase.Size);
+                allBuffData = new byte[fs.Length];
+                fs.Read(allBuffData, 0, (int)fs.Length);
+            }
             PublicLibrary.DataConversion.SetFromBytesToList<PublicLibrary.q_dayBase>(ref this._ListQDays,
                                                             PublicLibrary.q_dayBase.Size, allBuffData, 0, -1);
             // Uses hisIndex from the last Load, so Load must run before this for the instrument to
@@ -370,7 +372,7 @@ namespace GraphicsLibrary
             config.type = PublicLibrary.Formular_Kind.INDEX;
             config.startIndex = 0;
             // Cleared first so only indicators now shown stay cached. A name listed in both
-            // regions would make Add throw on a duplicate key.
+            // regions is computed twice and stored once.
             this.hasReadIndicator.Clear();
             for (int i = 0; i < lstIndicators.Count; i++)
             {
@@ -381,7 +383,7 @@ namespace GraphicsLibrary
                 //计算指标,判断是否计算成功
                 iManager.indicatorManager.getInstance().computeIndicatorNew(lstIndicators[i],
                                     cgdata, config, out tmpline, ref isSuccessful, index, 0, count, type);
-                this.hasReadIndicator.Add(lstIndicators[i], tmpline);
+                this.hasReadIndicator[lstIndicators[i]] = tmpline;
             }
         }
 

@@ -226,13 +226,16 @@ namespace GraphicsLibrary
                 }
                 //清除所有原来的数据
                 gu.clearRegionData();
+                // gw, gx and gy are filled before the central value is set, so it is the new
+                // instrument's close.
+                gold.ToStruct(ref this.gw, ref this.gx, ref this.gy);
                 //设置页面中心坐标值
                 gu.setRegionCentralValue(0, this.gy.qsp);
                 //去掉历史数据的保存
                 hi.Clear();
-                // gw, gx and gy are filled only after the central value is set, so that call uses
-                // the previous instrument's gy.
-                gold.ToStruct(ref this.gw, ref this.gx, ref this.gy);
+                // The previous instrument's minutes are not shown for this one.
+                ha = null;
+                hb = null;
             }
         }
 
@@ -353,6 +356,7 @@ namespace GraphicsLibrary
             lock (hd)
             {
                 List<Q_minBase> list_tmp = new List<Q_minBase>();
+                int dayMinutes = this.gv.marketname == Mark.m_cHK1.m_marketName ? 603 : 1440;
                 //添加历史数据
                 if (hh > 0)
                 {
@@ -370,8 +374,13 @@ namespace GraphicsLibrary
                             {
                                 // Each valid day is inserted at the front, so a later key ends up
                                 // earlier in the combined series; a day whose data is not valid
-                                // adds no minutes but still keeps its date slot.
+                                // keeps its date slot with empty minutes, so later days stay in
+                                // their slots.
                                 list_tmp.InsertRange(0, hi[date].HistoryMinutes);
+                            }
+                            else
+                            {
+                                list_tmp.InsertRange(0, new Q_minBase[dayMinutes]);
                             }
                             count--;
                             if (count < 0)
@@ -436,9 +445,8 @@ namespace GraphicsLibrary
                 List<Q_minBase> list_base = new List<Q_minBase>();
                 Q_minBase v_tmp = new Q_minBase();
                 float v_cjl = 0, v_cjje = 0;
-                // The average price is recomputed over the whole joined history series with
-                // running totals, so each day's line carries on from the earlier days instead of
-                // restarting.
+                // The average price is recomputed over the joined history series with running
+                // totals that start again at each day's first slot, as today's do.
                 if (list_tmp != null)
                 {
                     int beforecur = 1;
@@ -447,6 +455,11 @@ namespace GraphicsLibrary
                     // (qsp) for the first minute, so the line never drops to zero.
                     foreach (Q_minBase item in list_tmp)
                     {
+                        if (list_base.Count % dayMinutes == 0)
+                        {
+                            v_cjl = 0;
+                            v_cjje = 0;
+                        }
                         v_tmp.cjsj = item.cjsj;
                         v_tmp.zxj = (float)item.zxj;
                         if (v_tmp.zxj == 0)

@@ -114,7 +114,10 @@ namespace GraphicsLibrary
 
         protected override void Dispose(bool disposing)
         {
-
+            if (disposing && penCursor != null)
+            {
+                penCursor.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -517,8 +520,7 @@ namespace GraphicsLibrary
 
         /// <summary>
         /// Clears every button first, then sets the type, and the setter checks the one matching
-        /// button. If the type is already the same, the setter does nothing and every button stays
-        /// unchecked.
+        /// button, also when that tool was already chosen.
         /// </summary>
         private void OnDrawLineTypeSelected(object sender, EventArgs e)
         {
@@ -528,6 +530,7 @@ namespace GraphicsLibrary
                 return;
             }
             UnCheckAllButtons();
+            TypeOfDrawLine = ULType.None;
             TypeOfDrawLine = (ULType)btn.Tag ;
         }
 

@@ -37,7 +37,6 @@ namespace GraphicsLibrary
             }
             gr.DrawLine(p, grv.GfxRect.Left, max_Y, grv.GfxRect.Right, max_Y);
             gr.DrawLine(p, grv.GfxRect.Left, min_Y, grv.GfxRect.Right, min_Y);
-            // The brush is created on every draw and never disposed.
             SolidBrush sb = new SolidBrush(p.Color);
             float pnt_Y  = max_Y - (max_Y - min_Y)  * 0.236f;
             gr.DrawLine(p2, grv.GfxRect.Left, pnt_Y, grv.GfxRect.Right, pnt_Y);//0.236
@@ -50,6 +49,7 @@ namespace GraphicsLibrary
             pnt_Y = max_Y - (max_Y - min_Y) * 0.618f;
             gr.DrawLine(p2, grv.GfxRect.Left, pnt_Y, grv.GfxRect.Right, pnt_Y);//0.618
             gr.DrawString("61.8%", grv.userLineTextFont, sb, grv.GfxRect.Left, pnt_Y);
+            sb.Dispose();
 
 
 
@@ -100,28 +100,27 @@ namespace GraphicsLibrary
                 return true;
             }
 
-            // Levels here are measured from the lower y value. When the start is the lower y they
-            // match the drawn lines; otherwise they mirror them. When ypnt1 equals ypnt2, both
-            // blocks run.
+            // Levels here are measured from the start point, as they are drawn. When ypnt1 equals
+            // ypnt2, both blocks run.
             float pnt_Y;
             if (ypnt1 >= ypnt2)
             {
                 pnt_Y = ypnt1 - ypnt2;
-                float y = ypnt2 + pnt_Y * 0.236f;
+                float y = ypnt1 - pnt_Y * 0.236f;
                 float y_ = y - 10;
                 float _y = y + 5;
                 if (point.Y > y_ && point.Y < _y)
                 {
                     return true;
                 }
-                y = ypnt2 + pnt_Y * 0.382f;
+                y = ypnt1 - pnt_Y * 0.382f;
                 y_ = y - 10;
                 _y = y + 5;
                 if (point.Y > y_ && point.Y < _y)
                 {
                     return true;
                 }
-                y = ypnt2 + pnt_Y * 0.618f;
+                y = ypnt1 - pnt_Y * 0.618f;
                 y_ = y - 10;
                 _y = y + 5;
                 if (point.Y > y_ && point.Y < _y)

@@ -98,6 +98,7 @@ namespace GraphicsLibrary
                     c1 = y1 - (y1 - y2) * 0.875f;
                     gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
                     gr.DrawString(StringLookup.ah(582439894) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    sb.Dispose();
 
                     // Handles are only updated inside the y1 != y2 branch, so a flat shape keeps
                     // its previous PointRects.

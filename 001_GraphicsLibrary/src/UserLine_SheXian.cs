@@ -45,8 +45,8 @@ namespace GraphicsLibrary
         public override bool PointAtLine(graphicRegionView grv, Point point, ref hitInfo info)
         {
             // The ray runs only one way, so indices behind the start point never hit, but any
-            // index past it can.
-            if ((startDataPoint.DataPoint_XIndex >= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= endDataPoint.DataPoint_XIndex) || (startDataPoint.DataPoint_XIndex <= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= startDataPoint.DataPoint_XIndex))
+            // index past it can, also when the ray points left.
+            if ((startDataPoint.DataPoint_XIndex >= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex <= startDataPoint.DataPoint_XIndex) || (startDataPoint.DataPoint_XIndex <= endDataPoint.DataPoint_XIndex && grv.VStatues._curIndex >= startDataPoint.DataPoint_XIndex))
             {
                 float xCoord1 = grv.GetGrvPointFromDataIndex(startDataPoint.DataPoint_XIndex);
                 float xCoord2 = grv.GetGrvPointFromDataIndex(endDataPoint.DataPoint_XIndex);

@@ -226,6 +226,8 @@ namespace GraphicsLibrary.Tests
                 Ui.Call(view, "OnMouseDown", Ui.Mouse(50, view.GRegionList[1].GfxRect.Top + 5));
                 chart.SetIndic("VOL");
                 Assert.Equal(new[] { "VOL" }, VarNames(view.GRegionList[1]));
+                chart.SetIndic("MA");
+                Assert.Equal(new[] { "MA5", "MA10", "MA20" }, VarNames(view.GRegionList[1]));
                 UCZiBiaoToolBar.ReloadAll();
             }
         }
@@ -318,6 +320,16 @@ namespace GraphicsLibrary.Tests
                 chart.changeHistoryShow(5);
                 Assert.Equal(4 * 603, view.FixedDisplayDistance);
                 WaitForMinutes(view, 20, 3 * 603);
+
+                chart.LoadHisMinute(new Dictionary<int, StructReturnHistoryMinute>
+                {
+                    { 20261211, new StructReturnHistoryMinute { IsDataValid = true, HistoryMinutes = Enumerable.Repeat(new Q_minBase { zxj = 7, cjl = 1, cjje = 7 }, 603).ToArray() } },
+                    { 20261210, new StructReturnHistoryMinute { IsDataValid = false } },
+                    { 20261209, new StructReturnHistoryMinute { IsDataValid = true, HistoryMinutes = Enumerable.Repeat(new Q_minBase { zxj = 5, cjl = 1, cjje = 5 }, 603).ToArray() } },
+                });
+                WaitForMinutes(view, 3 * 603 + 20, 3 * 603);
+                Assert.Equal(7f, view.GRegionList[0].lines[0].vList[0][2 * 603]);
+                Assert.Equal(7f, view.GRegionList[0].lines[0].vList[1][2 * 603]);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using CalroVel.UI.Tests;
@@ -42,6 +43,19 @@ namespace GraphicsLibrary.Tests
                 Ui.Call(bar, "OnMouseClick", Ui.Mouse(2, 5));
                 Ui.Call(bar, "OnMouseClick", Ui.Mouse(2 * arrow + 2, 5));
                 Assert.Equal("VOL", clicked[3]);
+
+                string favourites = FilePaths.user_favouriteIndicator;
+                FilePaths.user_favouriteIndicator = Path.GetTempFileName();
+                File.WriteAllText(FilePaths.user_favouriteIndicator, "<root><myFavourite><i>VOL</i><i>MACD</i><i>KDJ</i><i>RSI</i></myFavourite></root>");
+                bar.Reload();
+                File.Delete(FilePaths.user_favouriteIndicator);
+                FilePaths.user_favouriteIndicator = favourites;
+                for (int i = 0; i < 3; i++)
+                    Ui.Call(bar, "OnMouseClick", Ui.Mouse(arrow + 2, 5));
+                bar.Reload();
+                Ui.Call(bar, "OnMouseClick", Ui.Mouse(2, 5));
+                Ui.Call(bar, "OnMouseClick", Ui.Mouse(2 * arrow + 2, 5));
+                Assert.Equal("VOL", clicked[4]);
             }
         }
 
@@ -106,8 +120,10 @@ namespace GraphicsLibrary.Tests
             {
                 button.PerformClick();
                 Assert.True(button.Checked);
+                Assert.Equal(ButtonState.Checked, button.ButtonState);
                 button.PerformClick();
                 Assert.False(button.Checked);
+                Assert.Equal(ButtonState.Normal, button.ButtonState);
                 Assert.Equal(2, changes);
                 Assert.Equal(2, clicks);
                 button.SetCheckedStateWithoutFireEvent(true);
@@ -135,7 +151,10 @@ namespace GraphicsLibrary.Tests
             Assert.Equal(100f, byParent.Eval("250%h", 2));
             Assert.Equal(25f, bySelf.Eval("500%h", 2));
             Assert.Equal(14f, byParent.Eval("2+3*4", 1));
-            Assert.Equal(11f, byParent.Eval("10-2-3", 1));
+            Assert.Equal(5f, byParent.Eval("10-2-3", 1));
+            Assert.Equal(1f, byParent.Eval("8/4/2", 1));
+            Assert.Equal(-4f, byParent.Eval("2*(1-3)", 1));
+            Assert.Equal(12f, byParent.Eval("10-(1-3)", 1));
             Assert.Equal(0f, byParent.Eval("(1+2", 1));
             Assert.Equal(0f, byParent.Eval("%w", 1));
         }

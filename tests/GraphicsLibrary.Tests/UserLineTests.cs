@@ -29,11 +29,11 @@ namespace GraphicsLibrary.Tests
             form.Dispose();
         }
 
-        IUserLine Line(ULType type)
+        IUserLine Line(ULType type, bool backwards = false)
         {
             IUserLine line = ULTypeMapper.Instance.GetUserLine(type);
-            line.InitLineData(region, a);
-            line.EndDataPoint = LineHelper.grvPointToUserLinePoint(region, b);
+            line.InitLineData(region, backwards ? b : a);
+            line.EndDataPoint = LineHelper.grvPointToUserLinePoint(region, backwards ? a : b);
             return line;
         }
 
@@ -104,6 +104,10 @@ namespace GraphicsLibrary.Tests
             int behindX = Between(a.X, b.X, -0.5f), behindY = Between(a.Y, b.Y, -0.5f);
             Assert.False(Hit(ray, behindX, behindY));
             Assert.True(Hit(straight, behindX, behindY));
+
+            IUserLine backwards = Line(ULType.SheXian, true);
+            Assert.True(Hit(backwards, behindX, behindY));
+            Assert.False(Hit(backwards, beyondX, beyondY));
         }
 
         [Fact]

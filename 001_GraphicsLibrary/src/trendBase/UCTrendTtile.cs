@@ -45,7 +45,7 @@ namespace GraphicsLibrary.trendBase
             centerCenterStringFormat.FormatFlags = StringFormatFlags.NoWrap;
             leftCenterStringFormat = new StringFormat();
             leftCenterStringFormat.Alignment = StringAlignment.Near;
-            leftCenterStringFormat.LineAlignment = StringAlignment.Far;
+            leftCenterStringFormat.LineAlignment = StringAlignment.Center;
             leftCenterStringFormat.FormatFlags = StringFormatFlags.NoWrap;
             leftBottomStringFormat = new StringFormat();
             leftBottomStringFormat.Alignment = StringAlignment.Near;
@@ -638,6 +638,7 @@ namespace GraphicsLibrary.trendBase
 
                 rectangleF.Y = rectangleF.Y + this._line;
             }
+            font.Dispose();
             if (needRender)
                 Render();
         }

@@ -100,7 +100,8 @@ namespace GraphicsLibrary.trendBase
     public void Reload()
     {
       this.initTabs();
-      // Reloading makes every tab visible again but leaves mCountBegin and mFocus as they were.
+      // Reloading makes every tab visible again, so nothing is scrolled off; mFocus is kept.
+      this.mCountBegin = -1;
       this.ResetTabsBoundsAndReDrawAll(true, true);
     }
 
@@ -331,7 +332,9 @@ namespace GraphicsLibrary.trendBase
           new Point(this.mtsFirstButton.rect.Location.X + this.mtsFirstButton.rect.Width - 3, this.mtsFirstButton.rect.Location.Y + 5)
         };
         graphics.DrawPolygon(pen, points);
-        graphics.FillPolygon(pen.Brush, points);
+        using (Brush fill = pen.Brush)
+          graphics.FillPolygon(fill, points);
+        pen.Dispose();
         graphics.DrawRectangle(pen_border, this.mtsLastButton.rect);
         // ">>" is active only while the tabs overflow, matching the click check in OnMouseClick.
         if (this.mIsOverFlow)
@@ -345,7 +348,9 @@ namespace GraphicsLibrary.trendBase
           new Point(this.mtsLastButton.rect.Location.X + this.mtsLastButton.rect.Width - 3, this.mtsLastButton.rect.Bottom / 2)
         };
         graphics.DrawPolygon(pen, points_1);
-        graphics.FillPolygon(pen.Brush, points_1);
+        using (Brush fill = pen.Brush)
+          graphics.FillPolygon(fill, points_1);
+        pen.Dispose();
       }
       // The arguments are shifted against DrawTabs' parameter names: the focus brush fills
       // "brush", the button colour "brush_focused", the pressed colour "brush_titleButton".

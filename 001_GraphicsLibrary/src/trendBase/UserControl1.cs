@@ -199,7 +199,7 @@ namespace GraphicsLibrary.trendBase
           layoutRectangle1.Y += this.fontHeight * 2f;
           e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Day.cjl, "N2", "万手"), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle1, UserControl1.stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Day.cjje, "N2", "万手"), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Day.cjje, "N2"), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle1, UserControl1.stringFormat_right);
         }
       }
       else if (this.mTag == 2)
@@ -228,7 +228,7 @@ namespace GraphicsLibrary.trendBase
           RectangleF layoutRectangle1 = new RectangleF(0.0f, 0.0f, (float) this.Width, this.fontHeight);
           DateTime dateTime = DataConversion.UInt32ToDateTime(this.q_Min.cjsj);
           layoutRectangle1.Y += this.fontHeight;
-          e.Graphics.DrawString(dateTime.ToString("HH:mm:ss"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(dateTime.ToString("yyyyMMdd"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
           layoutRectangle1.Y += this.fontHeight;
           e.Graphics.DrawString(dateTime.ToString("HH:mm"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
           string format = "N2";
