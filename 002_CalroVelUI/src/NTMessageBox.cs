@@ -351,6 +351,7 @@ namespace CalroVel.UI
                   Color.FromArgb(191, 65, 5),
                   LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(gradientBrush, backColorRectangle);
+            gradientBrush.Dispose();
 
             //四周
             //上线
@@ -375,6 +376,7 @@ namespace CalroVel.UI
                   Color.FromArgb(221, 221, 221),
                   LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(gradientBrush, backColorRectangle);
+            gradientBrush.Dispose();
             //四周
             //左线
             e.Graphics.DrawLine(borderpen, 0, 0, 0, _PanelButton.Height - 1);
@@ -397,6 +399,10 @@ namespace CalroVel.UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                borderpen.Dispose();
             }
             base.Dispose(disposing);
         }

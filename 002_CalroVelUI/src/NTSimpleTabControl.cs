@@ -131,6 +131,7 @@ namespace CalroVel.UI
                     brush = new LinearGradientBrush(rectF, NTSkin.TabButtonSelectedBackColorBegin, NTSkin.TabButtonSelectedBackColorEnd, LinearGradientMode.Vertical);
 
                     g.FillRectangle(brush, rectF);
+                    brush.Dispose();
                     g.DrawString(tabs[i], this.Font, new SolidBrush(NTSkin.MainButtonHoverForeColor), prevX + 15, (this.Height - sizeF.Height) / 2);
                 }
                 else
@@ -141,18 +142,22 @@ namespace CalroVel.UI
                     rectF = new RectangleF(prevX + itemWidth - 2, 2, 1, (this.Height - 5) / 2);
                     brush = new LinearGradientBrush(rectF, NTSkin.TabBackColorBegin, NTSkin.TabSplitColor1, LinearGradientMode.Vertical);
                     g.FillRectangle(brush, rectF);
+                    brush.Dispose();
 
                     rectF = new RectangleF(prevX + itemWidth - 2, (this.Height - 5) / 2 + 2, 1, (this.Height - 5) / 2);
                     brush = new LinearGradientBrush(rectF, NTSkin.TabSplitColor1, NTSkin.TabBackColorEnd, LinearGradientMode.Vertical);
                     g.FillRectangle(brush, rectF);
+                    brush.Dispose();
 
                     rectF = new RectangleF(prevX + itemWidth - 1, 2, 1, (this.Height - 5) / 2);
                     brush = new LinearGradientBrush(rectF, NTSkin.TabBackColorBegin, NTSkin.TabSplitColor2, LinearGradientMode.Vertical);
                     g.FillRectangle(brush, rectF);
+                    brush.Dispose();
 
                     rectF = new RectangleF(prevX + itemWidth - 1, (this.Height - 5) / 2 + 2, 1, (this.Height - 5) / 2);
                     brush = new LinearGradientBrush(rectF, NTSkin.TabSplitColor2, NTSkin.TabBackColorEnd, LinearGradientMode.Vertical);
                     g.FillRectangle(brush, rectF);
+                    brush.Dispose();
 
                     if (ShowArrow_bool && i == 0)
                         g.DrawString(tabs[i], new Font(this.Font, FontStyle.Bold), new SolidBrush(NTSkin.MainButtonForeColor), prevX + 2, (this.Height - sizeF.Height) / 2);
@@ -173,10 +178,12 @@ namespace CalroVel.UI
             Rectangle rect = new Rectangle(0, 0, this.Width, borderHeight);
             LinearGradientBrush brush = new LinearGradientBrush(rect, NTSkin.TabBackColorBegin, NTSkin.TabBackColorMiddle, LinearGradientMode.Vertical);
             g.FillRectangle(brush, rect);
+            brush.Dispose();
 
             rect = new Rectangle(0, borderHeight, this.Width, this.Height - borderHeight - 1);
             brush = new LinearGradientBrush(rect, NTSkin.TabBackColorMiddle, NTSkin.TabBackColorEnd, LinearGradientMode.Vertical);
             g.FillRectangle(brush, rect);
+            brush.Dispose();
 
             // 最下边的横边
             g.DrawLine(borderColor, 0, this.Height - 1, this.Width - 1, this.Height - 1);

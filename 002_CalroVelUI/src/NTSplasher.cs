@@ -43,8 +43,9 @@ namespace CalroVel.UI
                 return;
             try
             {
-                // The form belongs to the splash thread, so closing it has to be marshalled there.
-                // An exception, for example when the handle does not exist yet, is swallowed.
+                // The form belongs to the splash thread, so closing it has to be marshalled there,
+                // once that thread has created its window. An exception is swallowed.
+                SpinWait.SpinUntil(() => mySplashForm.IsHandleCreated);
                 mySplashForm.Invoke(new MethodInvoker(mySplashForm.Close));
             }
             catch (Exception)

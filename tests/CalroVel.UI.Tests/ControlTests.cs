@@ -41,6 +41,12 @@ namespace CalroVel.UI.Tests
             splasher.Close();
             Assert.True(SpinWait.SpinUntil(() => form.IsDisposed, 5000));
             Assert.Throws<InvalidOperationException>(() => splasher.Status);
+
+            RecordingSplashForm quick = new RecordingSplashForm();
+            splasher = new NTSplasher(quick);
+            splasher.Show();
+            splasher.Close();
+            Assert.True(SpinWait.SpinUntil(() => quick.IsDisposed, 5000));
         }
 
         [Fact]
@@ -59,6 +65,9 @@ namespace CalroVel.UI.Tests
                 Assert.True(content.Top < afterWheel);
                 Ui.Call(content, "OnKeyDown", new KeyEventArgs(Keys.Up));
                 Assert.Equal(afterWheel, content.Top);
+                panel.SrcollHeight = 100000;
+                Ui.Call(content, "OnMouseWheel", Ui.Mouse(5, 5, -120));
+                Assert.True(content.Top < afterWheel);
                 panel.SrcollHeight = 50;
                 Assert.False(panel.VerticalScrollVisible);
                 Assert.Equal(0, content.Top);

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CalroVel.UI.Grid;
@@ -64,6 +65,14 @@ namespace CalroVel.UI.Tests
             Ui.Call(grid, "ProcessDialogKey", Keys.Up);
             Assert.Equal(1, grid.SelectedIndex);
             Assert.Single(Enumerable.Range(0, 3), i => grid.Rows[i].Selected);
+            using (Form f = Ui.Host(grid))
+            {
+                TextBox next = new TextBox { Top = 200 };
+                f.Controls.Add(next);
+                grid.Focus();
+                Assert.True((bool)Ui.Call(grid, "ProcessDialogKey", Keys.Tab));
+                Assert.True(next.Focused);
+            }
         }
 
         [Fact]
@@ -100,6 +109,30 @@ namespace CalroVel.UI.Tests
             Ui.Call(grid, "OnMouseDown", Ui.Mouse(60 + grid.ColumnMargin - 10, 5));
             Assert.Equal(SortMode.Asc, grid.Columns[0].Sort);
             Assert.Equal(SortMode.None, grid.Columns[1].Sort);
+
+            grid.Columns[1].Width = 200000;
+            grid.Width = 300;
+            grid.UpdateView();
+            Ui.Call(grid, "ProcessDialogKey", Keys.Right);
+            Assert.True(grid.HorizontalContentLocation < -20);
+        }
+
+        [Fact]
+        public void EveryColumnIsPaintedInItsPlace()
+        {
+            GridView grid = Grid(new[] { "a", "1" });
+            grid.AutoResizeColumn = true;
+            grid.Width = 100;
+            Row row = grid.Rows[0];
+            row.Cells[1].Style = new GridViewCellStyle { BackColor = Color.Red };
+            row.Cells[0] = null;
+            using (Bitmap bmp = new Bitmap(300, 40))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                Ui.Call(grid, "Paint", g, row, 0f, 0f, 0, 1);
+                Assert.NotEqual(Color.Red.ToArgb(), bmp.GetPixel(5, 5).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(60 + grid.ColumnMargin + 50, 5).ToArgb());
+            }
         }
     }
 }

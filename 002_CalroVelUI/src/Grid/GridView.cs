@@ -523,8 +523,6 @@ namespace CalroVel.UI.Grid
                     int extraWidth = Width - (vPanel.Visible ? vPanel.Width : 0) - FixedHorizontalContentSize - HorizontalContentSize;
                     if (extraWidth > 0)
                         colWidth += extraWidth;
-                    else
-                        continue;
                 }
 
                 Cell c = r.Cells[iCol];
@@ -670,11 +668,12 @@ namespace CalroVel.UI.Grid
 
                     linePen.Dispose();
                     #endregion
-
-                    // Positions depend on each column's Width plus ColumnMargin. These must agree
-                    // with the sums in UpdateView and the hit test in the mouse handler.
-                    startX += colWidth + ColumnMargin;
                 }
+
+                // Positions depend on each column's Width plus ColumnMargin, also past an empty
+                // cell. These must agree with the sums in UpdateView and the hit test in the mouse
+                // handler.
+                startX += colWidth + ColumnMargin;
             }
         }
 
@@ -735,7 +734,8 @@ namespace CalroVel.UI.Grid
 
         /// <summary>
         /// Up and Down move the selection by one within the row range, then scroll to keep it in
-        /// view. The method always returns false, so the key is still passed on.
+        /// view. The arrow keys return false, so the key is still passed on; other keys, such as
+        /// Tab, go to the base handler.
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
@@ -758,13 +758,15 @@ namespace CalroVel.UI.Grid
                     }
                     break;
                 case Keys.Left:
-                    if (ShowVerticalScroll)
+                    if (ShowHorizontalScroll)
                         hscroll.Scroll(Scroll.Direction.Left);
                     break;
                 case Keys.Right:
-                    if (ShowVerticalScroll)
+                    if (ShowHorizontalScroll)
                         hscroll.Scroll(Scroll.Direction.Right);
                     break;
+                default:
+                    return base.ProcessDialogKey(keyData);
             }
             return false;
         }
@@ -892,9 +894,8 @@ namespace CalroVel.UI.Grid
             }
             if (ShowVerticalScroll)
             {
-                // This uses Header.Height even when headers are hidden. InitSize below subtracts
-                // it only when headers are visible.
-                if (vContentSize <= Height - Header.Height - (hPanel.Visible ? hPanel.Height : 0))
+                // Header.Height counts only when headers are visible, as in InitSize below.
+                if (vContentSize <= Height - (HeadersVisible ? Header.Height : 0) - (hPanel.Visible ? hPanel.Height : 0))
                 {
                     if (!alwaysShowVScroll)
                         vPanel.Visible = false;
@@ -1037,6 +1038,8 @@ namespace CalroVel.UI.Grid
         {
             if (disposing && (components != null))
                 components.Dispose();
+            if (disposing)
+                borderPen.Dispose();
             base.Dispose(disposing);
         }
 

@@ -149,7 +149,8 @@ namespace CalroVel.UI.Scroll
             // minus two square arrow buttons of side Height. Example: Width 200, Height 20, 10 of
             // 40 columns visible gives 10*160/40 = 40 px.
             float m = (float)(b * (Width - this.Height * 2)) / (float)a;
-            this.scrollerSize = System.Convert.ToInt32(m);
+            // At least 1 px, so a very long content still has a thumb to scroll with.
+            this.scrollerSize = System.Math.Max(1, System.Convert.ToInt32(m));
         }
 
         private void ScrollerLocation(int a, int b)

@@ -115,11 +115,13 @@ namespace CalroVel.UI.Scroll
 			}
 
 			if(Polygons[2]==Point.Empty)
-				g.DrawLine(new Pen(style.ScrollHeaderLightColorEnd),Polygons[0],Polygons[1]);
+				using(Pen linePen=new Pen(style.ScrollHeaderLightColorEnd))
+					g.DrawLine(linePen,Polygons[0],Polygons[1]);
 			else
 				g.FillPolygon(fillBrush,Polygons);
 			backBrush.Dispose();
 			fillBrush.Dispose();
+			borderPen.Dispose();
 		}
 		/// <summary>
 		/// DrawScroller//绘制滚动条
@@ -183,27 +185,35 @@ namespace CalroVel.UI.Scroll
 				if(scroller.Height<10)
 					top=3;
 				rect=new Rectangle(scrollerLocation+scrollerSize/2-3,top,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(scrollerLocation+scrollerSize/2-3,top+handerLenght,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(scrollerLocation+scrollerSize/2-1,top,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(scrollerLocation+scrollerSize/2-1,top+handerLenght,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(scrollerLocation+scrollerSize/2+1,top,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(scrollerLocation+scrollerSize/2+1,top+handerLenght,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(scrollerLocation+scrollerSize/2+3,top,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(scrollerLocation+scrollerSize/2+3,top+handerLenght,1,handerLenght);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 			}
@@ -214,35 +224,43 @@ namespace CalroVel.UI.Scroll
 				if(scroller.Width<10)
 					left=3;
 				rect=new Rectangle(left,scrollerLocation+scrollerSize/2-3,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2-3,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 
 				rect=new Rectangle(left,scrollerLocation+scrollerSize/2-1,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2-1,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 
 				rect=new Rectangle(left,scrollerLocation+scrollerSize/2+1,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2+1,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 
 				rect=new Rectangle(left,scrollerLocation+scrollerSize/2+3,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2+3,handerLenght,1);
+				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 			}
 			borderPen.Dispose();
-			// Only the last of the grip brushes assigned to rf is disposed here.
+			// Each brush assigned to rf is disposed before the next one; the last one here.
 			rf.Dispose();
 		}
 		/// <summary>

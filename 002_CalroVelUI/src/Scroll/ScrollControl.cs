@@ -186,6 +186,13 @@ namespace CalroVel.UI.Scroll
             get { return contentContral; }
             set
             {
+                // The previous content control is let go along with its handlers.
+                if (contentContral != null)
+                {
+                    contentContral.SizeChanged -= new EventHandler(ScrollControl_SizeChanged);
+                    contentContral.MouseWheel -= new MouseEventHandler(ContentL_MouseWheel);
+                    contentContral.KeyDown -= new KeyEventHandler(ContentL_KeyDown);
+                }
                 contentContral = value;
                 // The two scrollbars are always Controls[0] and Controls[1], so a third child can
                 // only be the previous content control, which is replaced.
@@ -194,8 +201,7 @@ namespace CalroVel.UI.Scroll
                     this.Controls.RemoveAt(2);
                 }
                 this.Controls.Add(contentContral);
-                // Every assignment adds these handlers again without removing old ones, so
-                // repeated assignment makes the handlers run more than once per event.
+                this.SizeChanged -= new EventHandler(ScrollControl_SizeChanged);
                 this.SizeChanged += new EventHandler(ScrollControl_SizeChanged);
                 ContentContrl.SizeChanged += new EventHandler(ScrollControl_SizeChanged);
                 ContentContrl.MouseWheel += new MouseEventHandler(ContentL_MouseWheel);

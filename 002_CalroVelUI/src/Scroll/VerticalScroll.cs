@@ -152,7 +152,8 @@ namespace CalroVel.UI.Scroll
             // Height 200, Width 13 gives a 174 pixel track; container 100 of content 400 gives a
             // 43.5 to 44 pixel thumb.
             float temp = (float)(containerSize * (this.Height - this.Width * 2)) / (contentSize);
-            scrollSize = Convert.ToInt32(temp);
+            // At least 1 px, so a very tall content still has a thumb to scroll with.
+            scrollSize = Math.Max(1, Convert.ToInt32(temp));
         }
 
         /// <summary>
