@@ -156,10 +156,11 @@ namespace CalroVel.UI
                     messageTextHeight = messageTextHeight + textTemp[i].Length / 17 + 1;
                 }
             }
-            // 12 px per estimated line, so 3 lines give a 36 px label.
-            _lblMessage.Height = messageTextHeight * 12;
-            // The form height below adds this Y. One line gives 78 + 12 + 24 = 114 px. Three lines
-            // give 78 + 36 + 18 = 132 px.
+            // Each estimated line is as tall as one line of the message's text in the label's
+            // font, so every line has room to be drawn.
+            _lblMessage.Height = messageTextHeight * TextRenderer.MeasureText(string.Concat(textTemp), _lblMessage.Font).Height;
+            // The form height below adds the label height and this Y. One 12 px line gives
+            // 78 + 12 + 24 = 114 px.
             if (messageTextHeight <= 2)//文字两行以内时靠下，多于两行时靠上
             {
                 _lblMessage.Location = new Point(70, 24);
@@ -169,7 +170,7 @@ namespace CalroVel.UI
                 _lblMessage.Location = new Point(70, 18);
             }
             //最终自适应窗口高度，便于排版按钮位置。
-            this.Height = 78 + messageTextHeight * 12 + _lblMessage.Location.Y;
+            this.Height = 78 + _lblMessage.Height + _lblMessage.Location.Y;
 
             _lblMessage.Text = text;
             this.Text = caption;

@@ -74,19 +74,20 @@ namespace CalroVel.UI.Tests
         {
             string[] texts = null;
             Image icon = null;
-            int height = 0;
+            int height = 0, lineHeight = 0;
             bool thirdVisible = true;
             ShowAnd(f =>
             {
                 texts = new[] { Find(f, "_lblTitle").Text, Find(f, "_lblMessage").Text, Find(f, "_btn1").Text, Find(f, "_btn2").Text };
                 icon = ((PictureBox)Find(f, "_PicBoxIcon")).Image;
                 height = Find(f, "_lblMessage").Height;
+                lineHeight = TextRenderer.MeasureText(new string('x', 18) + "y", Find(f, "_lblMessage").Font).Height;
                 thirdVisible = Find(f, "_btn3").Visible;
                 f.Close();
             }, () => NTMessageBox.Show(new string('x', 18) + "\r\n" + "y", "caption", MessageBoxButtons.YesNo, MessageBoxIcon.Question));
             Assert.Equal(new[] { "caption", new string('x', 18) + "\r\n" + "y", "是", "否" }, texts);
             Assert.NotNull(icon);
-            Assert.Equal(3 * 12, height);
+            Assert.Equal(3 * lineHeight, height);
             Assert.False(thirdVisible);
         }
 
