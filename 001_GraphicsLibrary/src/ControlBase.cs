@@ -236,10 +236,10 @@ namespace GraphicsLibrary
             string strFollow = str.Substring(pFirstRight + 1);
             str = str.Substring(1, pFirstRight - 1); //去掉头部的“(”
 
-            // The result is put back with ToString() in the current culture. It must parse again
-            // in the recursive call, so a culture whose decimal separator is a comma can change
-            // the result.
-            inStr = strPre + getBasicFormula(str, WidthOrHeight).ToString() + strFollow;
+            // The result is put back in the current culture, with no exponent whose sign would
+            // split as an operator. It must parse again in the recursive call, so a culture whose
+            // decimal separator is a comma can change the result.
+            inStr = strPre + getBasicFormula(str, WidthOrHeight).ToString("0.##########") + strFollow;
             return getLocationFromXmlStr(inStr, WidthOrHeight);
         }
 
