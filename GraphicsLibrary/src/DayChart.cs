@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using PublicLibrary;
-using System.Drawing.Printing;
-using System.Drawing.Imaging;
-using GraphicsLibrary;
 using P = PublicLibrary;
 using F = PublicLibrary.Functions;
 using FP = PublicLibrary.FilePaths;
@@ -32,7 +29,7 @@ namespace GraphicsLibrary
         private Q_NowBase nowbase;                          //现货实时行情
         private Q_NowCompute nowcompute;                    //现货实时计算
         private Q_NowStatic nowstatic;                      //现货静态行情
-        private UserControl1 gszb;                          //十字光标线。
+        private UserControl1 cursorInfoBox;                          //十字光标线。
         public UCZiBiaoToolBar _ZBtoolBar;                  //指标切换视图。
         private int count = 0;                              //指定List填充指数量。
         PublicLibrary.Struct.CycleType type = PublicLibrary.Struct.CycleType.cycle_day;
@@ -46,13 +43,13 @@ namespace GraphicsLibrary
             this.g_gView.Dock = DockStyle.Fill;
             // Removing each handler before adding it keeps a handler from being attached twice, so
             // one mouse press or double click never fires the handler more than once.
-            this.g_gView.MouseDown -= new MouseEventHandler(MonseDown);
-            this.g_gView.MouseDown += new MouseEventHandler(MonseDown);
+            this.g_gView.MouseDown -= new MouseEventHandler(View_MouseDown);
+            this.g_gView.MouseDown += new MouseEventHandler(View_MouseDown);
             // Double click goes to the EventArgs overload, which toggles the crosshair; the
             // MouseDown subscription above goes to the MouseEventArgs overload, which only
             // forwards the event.
-            this.g_gView.DoubleClick -= new EventHandler(MonseDown);
-            this.g_gView.DoubleClick += new EventHandler(MonseDown);
+            this.g_gView.DoubleClick -= new EventHandler(View_DoubleClick);
+            this.g_gView.DoubleClick += new EventHandler(View_DoubleClick);
             Controls.Add(this.g_gView);
 
             this.BackColor = Color.Black;
@@ -65,13 +62,13 @@ namespace GraphicsLibrary
             this.Controls.Add(this._ZBtoolBar);
 
             //十字光标框+
-            this.gszb = new UserControl1(this, 1);
-            this.gszb.Dock = DockStyle.None;
-            this.gszb.Location = new Point(0, 25);
-            this.Controls.Add(this.gszb);
+            this.cursorInfoBox = new UserControl1(this, 1);
+            this.cursorInfoBox.Dock = DockStyle.None;
+            this.cursorInfoBox.Location = new Point(0, 25);
+            this.Controls.Add(this.cursorInfoBox);
             // The crosshair info box is added after the view and the toolbar, so it needs
             // BringToFront to be drawn over the docked chart.
-            this.gszb.BringToFront();
+            this.cursorInfoBox.BringToFront();
 
             this.g_gView._refresh += new Refresh(ReDrawData);
 
@@ -79,7 +76,7 @@ namespace GraphicsLibrary
             // class goes through it.
             this.g_regionController = this.g_gView.getController();
 
-            this.g_regionController.setMouseMoveAction(new MouseMoveAction(WriteCursorPosToClipboard));
+            this.g_regionController.setMouseMoveAction(new MouseMoveAction(ShowCursorInfo));
         }
 
         // 获取当前画面的周期，分时、日k、周k...
@@ -96,7 +93,7 @@ namespace GraphicsLibrary
             set
             {
                 this.g_gView.ShowCursor = value;
-                this.gszb.Visible = value;
+                this.cursorInfoBox.Visible = value;
             }
         }
 
@@ -106,7 +103,7 @@ namespace GraphicsLibrary
         public delegate void delegateDBClick();
         public event delegateDBClick DouBClick;
         public MouseEventHandler MouseDownn;
-        private void MonseDown(object sender, EventArgs e)
+        private void View_DoubleClick(object sender, EventArgs e)
         {
             if (this.g_gView.ShowCursor)
             {
@@ -114,12 +111,12 @@ namespace GraphicsLibrary
                 // match, so both stay in step.
                 bool vis = this.g_gView.GRegionList[0].getStatus().IsDrawCrossCursor;
                 this.g_regionController.ShowCursor(!vis);
-                this.gszb.Visible = !vis;
+                this.cursorInfoBox.Visible = !vis;
             }
             graphicRegionStatus tmpStatus = this.g_regionController.getRegionStatus(0);
             // Writes the bar under the current cursor index into the info box, so the box shows
             // fresh values as soon as the crosshair appears.
-            this.WriteCursorPosToClipboard(tmpStatus._vStatus._curIndex);
+            this.ShowCursorInfo(tmpStatus._vStatus._curIndex);
             this.g_gView.paintAll();
 
             if (this.DouBClick != null)
@@ -132,7 +129,7 @@ namespace GraphicsLibrary
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MonseDown(object sender, MouseEventArgs e)
+        private void View_MouseDown(object sender, MouseEventArgs e)
         {
             if (this.MouseDownn != null)
             {
@@ -196,7 +193,7 @@ namespace GraphicsLibrary
             iManager.indicatorManager _Ind = iManager.indicatorManager.getInstance();
             // Cycles whose enum value is below day use a minute axis, and day and longer use a
             // date axis. This depends on the enum order of CycleType.
-            if ((int)cycle < (int)PublicLibrary.Struct.CycleType.cycle_day)
+            if (cycle < PublicLibrary.Struct.CycleType.cycle_day)
             {
                 this.g_regionController.setDateCoordType(coordType.MINS);
             }
@@ -328,9 +325,6 @@ namespace GraphicsLibrary
             byte[] allBuffData;
             using (System.IO.FileStream fs = new System.IO.FileStream(PathName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
-                // Each record is q_dayBase.Size bytes, so a 100-byte file with 20-byte records
-                // gives 5 records.
-                int count = (int)(fs.Length / P.q_dayBase.Size);
                 allBuffData = new byte[fs.Length];
                 fs.Read(allBuffData, 0, (int)fs.Length);
             }
@@ -357,9 +351,6 @@ namespace GraphicsLibrary
             // indicator is computed once per call.
             lstIndicators.AddRange(this.g_regionController.getRegionView(0).getStatus()._indiNames);
             lstIndicators.AddRange(this.g_regionController.getRegionView(1).getStatus()._indiNames);
-
-            if (lstIndicators == null)
-                return;
 
             iManager.cgDatas cgdata = new iManager.cgDatas();
             cgdata.dayBases = this._ListQDays.ToArray();
@@ -442,7 +433,6 @@ namespace GraphicsLibrary
         /// </summary>
         private void set_dateInfo()
         {
-            this.listDate = null;
             this.listDate = new List<xCoordDateInfo>();
             for (int i = 0; i < this._ListQDays.Count; i++)
             {
@@ -465,9 +455,9 @@ namespace GraphicsLibrary
         {
             if (keyData == Keys.Escape)
             {
-                if (this.gszb.Visible)
+                if (this.cursorInfoBox.Visible)
                 {
-                    this.gszb.Hide();
+                    this.cursorInfoBox.Hide();
                 }
             }
         }
@@ -490,9 +480,9 @@ namespace GraphicsLibrary
                     this.g_regionController.ShowCursor(this.g_gView.ShowCursor);
                     break;
                 case Keys.Escape:
-                    if (this.gszb.Visible)
+                    if (this.cursorInfoBox.Visible)
                     {
-                        this.gszb.Hide();
+                        this.cursorInfoBox.Hide();
                         // Escape only closes the info box when it is visible. The key then goes no
                         // further, to the view or to the base class.
                         return false;
@@ -518,7 +508,7 @@ namespace GraphicsLibrary
                         break;
                     }
                 }
-                this.gszb.SetValue(this.hisIndex, this.type, this._ListQDays[tmpStatus._vStatus._curIndex], yData);
+                this.cursorInfoBox.SetValue(this.hisIndex, this.type, this._ListQDays[tmpStatus._vStatus._curIndex], yData);
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
@@ -527,7 +517,7 @@ namespace GraphicsLibrary
         /// 将指定点信息显示到十字光标信息框
         /// </summary>
         /// <param name="nIndex"></param>
-        private void WriteCursorPosToClipboard(int nIndex)
+        private void ShowCursorInfo(int nIndex)
         {
             // The empty check and the range check both keep the index access from throwing when a
             // callback arrives early or out of range.
@@ -542,7 +532,7 @@ namespace GraphicsLibrary
                     break;
                 }
             }
-            this.gszb.SetValue(this.hisIndex, this.type, this._ListQDays[nIndex], yData);
+            this.cursorInfoBox.SetValue(this.hisIndex, this.type, this._ListQDays[nIndex], yData);
         }
         #endregion
 

@@ -21,33 +21,33 @@ namespace GraphicsLibrary
         #region 成员变量
 
         //单块走势图显示控件
-        graphicView gt;
+        graphicView g_gView;
         //掌值区域控制器类指针
-        graphicRegionControl gu;
+        graphicRegionControl g_regionController;
         //原始分时图数据数组
-        Q_minBase[] gz;
-        //历史分时图数据数组
-        Q_minBase[] ha;
+        Q_minBase[] rawMinutes;
+        //当天分时图数据数组
+        Q_minBase[] todayMinutes;
         //经过组合的历史、当前分时数据数组
-        Q_minBase[] hb;
+        Q_minBase[] allMinutes;
         //鼠标浮动框
-        GraphicsLibrary.trendBase.UserControl1 he;
+        UserControl1 cursorInfoBox;
         //标的基本数据
-        Q_Index gv = new Q_Index();
+        Q_Index codeIndex = new Q_Index();
         //标的实时数据
-        Q_NowBase gw = new Q_NowBase();
+        Q_NowBase nowbase = new Q_NowBase();
         //标的实时计算数据
-        Q_NowCompute gx = new Q_NowCompute();
+        Q_NowCompute nowcompute = new Q_NowCompute();
         //标的最后静态数据
-        Q_NowStatic gy = new Q_NowStatic();
+        Q_NowStatic nowstatic = new Q_NowStatic();
         //用于引发画图操作的线程互斥访问
-        object hc = new object();
+        object computeLock = new object();
         //每次画图之前的数据准备线程互斥访问
-        private object hd = new object();
+        private object dataLock = new object();
         //分时图周期
-        CycleType hg = CycleType.MIN;
+        CycleType type = CycleType.MIN;
         //历史分时图数据队列<日期，历史分时数据,数据是否完整>
-        private Dictionary<Int32, StructReturnHistoryMinute> hi = new Dictionary<int, StructReturnHistoryMinute>();
+        private Dictionary<Int32, StructReturnHistoryMinute> historyMinutes = new Dictionary<int, StructReturnHistoryMinute>();
 
         #endregion
 
@@ -56,26 +56,26 @@ namespace GraphicsLibrary
         {
             PublicLibrary.Data.CompositePublicElement.SetOrChangePublicElement();
 
-            gt = new graphicView();
+            g_gView = new graphicView();
 
-            gt.Dock = DockStyle.Fill;
-            gt.MouseDown -= new MouseEventHandler(hk);
-            gt.MouseDown += new MouseEventHandler(hk);
-            gt.DoubleClick -= new EventHandler(hk);
-            gt.DoubleClick += new EventHandler(hk);
+            g_gView.Dock = DockStyle.Fill;
+            g_gView.MouseDown -= new MouseEventHandler(View_MouseDown);
+            g_gView.MouseDown += new MouseEventHandler(View_MouseDown);
+            g_gView.DoubleClick -= new EventHandler(View_DoubleClick);
+            g_gView.DoubleClick += new EventHandler(View_DoubleClick);
             //鼠标中键按了以后
-            gt._mouseMoveAction -= new MouseMoveAction(hk);
-            gt._mouseMoveAction += new MouseMoveAction(hk);
-            this.Controls.Add(gt);
+            g_gView._mouseMoveAction -= new MouseMoveAction(ShowCursorInfo);
+            g_gView._mouseMoveAction += new MouseMoveAction(ShowCursorInfo);
+            this.Controls.Add(g_gView);
             this.BackColor = Color.Black;
 
-            he = new GraphicsLibrary.trendBase.UserControl1(this, 2);
-            he.Dock = DockStyle.None;
-            he.Location = new Point(0, 14);
-            this.Controls.Add(he);
-            he.BringToFront();
+            cursorInfoBox = new UserControl1(this, 2);
+            cursorInfoBox.Dock = DockStyle.None;
+            cursorInfoBox.Location = new Point(0, 14);
+            this.Controls.Add(cursorInfoBox);
+            cursorInfoBox.BringToFront();
 
-            gu = gt.getController();
+            g_regionController = g_gView.getController();
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace GraphicsLibrary
         /// </summary>
         public delegate void delegateDBClick();
 
-        private delegateDBClick hf;
+        private delegateDBClick mDelegate_DouBClick;
         /// <summary>
         /// 事件定义
         /// </summary>
@@ -111,35 +111,35 @@ namespace GraphicsLibrary
             {
                 // The add and remove accessors are synchronized on the instance so that
                 // subscribing from another thread does not lose a handler.
-                this.hf = (delegateDBClick)System.Delegate.Combine(this.hf, value);
+                this.mDelegate_DouBClick = (delegateDBClick)System.Delegate.Combine(this.mDelegate_DouBClick, value);
 
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.hf = (delegateDBClick)System.Delegate.Remove(this.hf, value);
+                this.mDelegate_DouBClick = (delegateDBClick)System.Delegate.Remove(this.mDelegate_DouBClick, value);
             }
         }
         #endregion
 
-        private void hk(object e, EventArgs g)
+        private void View_DoubleClick(object sender, EventArgs e)
         {
-            bool p;
-            if (gt.ShowCursor)
+            bool vis;
+            if (g_gView.ShowCursor)
             {
                 // Clicking switches the crosshair and the value panel together, and only when the
                 // cursor is enabled.
-                p = gt.GRegionList[0].getStatus().IsDrawCrossCursor;
-                gu.ShowCursor(!p);
-                he.Visible = !p;
+                vis = g_gView.GRegionList[0].getStatus().IsDrawCrossCursor;
+                g_regionController.ShowCursor(!vis);
+                cursorInfoBox.Visible = !vis;
             }
-            graphicRegionStatus x = gu.getRegionStatus(0);
+            graphicRegionStatus tmpStatus = g_regionController.getRegionStatus(0);
             // The value panel follows the region's current cursor index after every click.
-            hk(x._vStatus._curIndex);
-            gt.paintAll();
-            if (hf != null)
+            ShowCursorInfo(tmpStatus._vStatus._curIndex);
+            g_gView.paintAll();
+            if (mDelegate_DouBClick != null)
             {
-                hf();
+                mDelegate_DouBClick();
             }
         }
 
@@ -150,22 +150,22 @@ namespace GraphicsLibrary
         {
             get
             {
-                return gt.ShowCursor;
+                return g_gView.ShowCursor;
             }
             set
             {
-                gt.ShowCursor = value;
-                he.Visible = value;
+                g_gView.ShowCursor = value;
+                cursorInfoBox.Visible = value;
             }
         }
 
         public MouseEventHandler MouseDownn;
 
-        private void hk(object e, MouseEventArgs g)
+        private void View_MouseDown(object sender, MouseEventArgs e)
         {
             if (MouseDownn != null)
             {
-                MouseDownn(e, g);
+                MouseDownn(sender, e);
             }
         }
 
@@ -179,20 +179,20 @@ namespace GraphicsLibrary
             if (sCode != null)
             {
                 //取得标的物
-                gv = PublicLibrary.Data.GetQIndex(sCode);
+                codeIndex = PublicLibrary.Data.GetQIndex(sCode);
 
-                gu = gt.getController();
-                gu.ShowCursor(false);
-                gu.setDateCoordType(coordType.MIN);
-                gu.readConfig(null, false);
+                g_regionController = g_gView.getController();
+                g_regionController.ShowCursor(false);
+                g_regionController.setDateCoordType(coordType.MIN);
+                g_regionController.readConfig(null, false);
                 //判断历史天数，重置历史天数显示
-                if (hh > 0)
+                if (historyDays > 0)
                 {
                     // A new instrument starts without history, so the controller is reset to one
                     // day of the market's width.
-                    hh = 0;
+                    historyDays = 0;
                     int t1 = 0;
-                    if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+                    if (this.codeIndex.marketname == Mark.m_cHK1.m_marketName)
                     {
                         t1 = 603;
                     }
@@ -202,40 +202,40 @@ namespace GraphicsLibrary
                     }
                     // HK1 instruments use a 603-minute trading day; other markets use a full
                     // 1440-minute day.
-                    gu.showHistoryMinutes(this.hh + 1, t1);
+                    g_regionController.showHistoryMinutes(this.historyDays + 1, t1);
                 }
-                graphicRegionStatus status = gu.getRegionStatus(0);
-                this.hg = cycle;
+                graphicRegionStatus status = g_regionController.getRegionStatus(0);
+                this.type = cycle;
                 //眼前只有一个标的物
-                status._index = this.gv;
+                status._index = this.codeIndex;
                 Market market = default(Market);
-                PublicLibrary.Data.GetMarket(gv.marketname, ref market);
-                GoldMarket gold = market.m_glodArray[this.gv.index];
+                PublicLibrary.Data.GetMarket(codeIndex.marketname, ref market);
+                GoldMarket gold = market.m_glodArray[this.codeIndex.index];
                 //设置数据显示格式
-                if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+                if (this.codeIndex.marketname == Mark.m_cHK1.m_marketName)
                 {
-                    this.gu.setFixedDisplayDistance(603);
+                    this.g_regionController.setFixedDisplayDistance(603);
                     //小数点显示到3位
                     status._strFromat = "{0:F3}";
                 }
                 else
                 {
-                    this.gu.setFixedDisplayDistance(1440);
+                    this.g_regionController.setFixedDisplayDistance(1440);
                     //小数点显示到2位
                     status._strFromat = "{0:F2}";
                 }
                 //清除所有原来的数据
-                gu.clearRegionData();
-                // gw, gx and gy are filled before the central value is set, so it is the new
-                // instrument's close.
-                gold.ToStruct(ref this.gw, ref this.gx, ref this.gy);
+                g_regionController.clearRegionData();
+                // nowbase, nowcompute and nowstatic are filled before the central value is set, so
+                // it is the new instrument's close.
+                gold.ToStruct(ref this.nowbase, ref this.nowcompute, ref this.nowstatic);
                 //设置页面中心坐标值
-                gu.setRegionCentralValue(0, this.gy.qsp);
+                g_regionController.setRegionCentralValue(0, this.nowstatic.qsp);
                 //去掉历史数据的保存
-                hi.Clear();
+                historyMinutes.Clear();
                 // The previous instrument's minutes are not shown for this one.
-                ha = null;
-                hb = null;
+                todayMinutes = null;
+                allMinutes = null;
             }
         }
 
@@ -247,9 +247,9 @@ namespace GraphicsLibrary
         {
             // The dictionary is stored by reference and read later under the data lock; its keys
             // are expected newest first.
-            hi = his;
+            historyMinutes = his;
             //刷新所有页面的显示 
-            hk();
+            RefreshAll();
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace GraphicsLibrary
                         }
                         else
                         {
-                            v.zxj = this.gy.qsp;
+                            v.zxj = this.nowstatic.qsp;
                         }
                     }
                     v.cjl = (float)item.cjl;
@@ -289,7 +289,7 @@ namespace GraphicsLibrary
 
                     v_cjl += v.cjl;
                     v_cjje += v.cjje;
-                    beforecur = PublicLibrary.DataConversion.getComputerPrecision(gv.code);
+                    beforecur = PublicLibrary.DataConversion.getComputerPrecision(codeIndex.code);
                     if (v.cjl == 0 || v.cjje == 0)
                     {
                         if (v_cjje == 0 || v_cjl == 0)
@@ -312,13 +312,14 @@ namespace GraphicsLibrary
             }
 
             #endregion
-            this.gu.setRegionCentralValue(0, this.gy.qsp);
-            // The pushed day replaces today's minutes; history days are joined to it in hk().
-            ha = list_base.ToArray();
+            this.g_regionController.setRegionCentralValue(0, this.nowstatic.qsp);
+            // The pushed day replaces today's minutes; history days are joined to it in
+            // RefreshAll().
+            todayMinutes = list_base.ToArray();
 
             //刷新所有页面的显示 
-            hk();
-            gt.paintAll();
+            RefreshAll();
+            g_gView.paintAll();
         }
 
         /// <summary>
@@ -327,7 +328,7 @@ namespace GraphicsLibrary
         public void LoadMsg(List<GoldMarket> glob)
         {
             // Only the first element is used; an empty list throws.
-            glob[0].ToStruct(ref this.gw, ref this.gx, ref this.gy);
+            glob[0].ToStruct(ref this.nowbase, ref this.nowcompute, ref this.nowstatic);
         }
 
         /// <summary>
@@ -346,37 +347,37 @@ namespace GraphicsLibrary
         /// <summary>
         /// 用户刷新所有的画面显示
         /// </summary>
-        private void hk()
+        private void RefreshAll()
         {
             RefreshGraphicInfo v;
             v = new RefreshGraphicInfo();
             v.isShowAuction = false;
 
             //准备数据
-            lock (hd)
+            lock (dataLock)
             {
                 List<Q_minBase> list_tmp = new List<Q_minBase>();
-                int dayMinutes = this.gv.marketname == Mark.m_cHK1.m_marketName ? 603 : 1440;
+                int dayMinutes = this.codeIndex.marketname == Mark.m_cHK1.m_marketName ? 603 : 1440;
                 //添加历史数据
-                if (hh > 0)
+                if (historyDays > 0)
                 {
-                    // hh slots are filled from the end: the first key of hi lands in dates[hh-1]
-                    // and each later key one slot earlier, so the newest-first order of hi becomes
-                    // oldest-first order in dates.
-                    Int32[] dates = new int[hh];
-                    if (hi != null && hi.Count > 0)
+                    // historyDays slots are filled from the end: the first key of historyMinutes
+                    // lands in dates[historyDays-1] and each later key one slot earlier, so the
+                    // newest-first order of historyMinutes becomes oldest-first order in dates.
+                    Int32[] dates = new int[historyDays];
+                    if (historyMinutes != null && historyMinutes.Count > 0)
                     {
-                        int count = hh - 1;
-                        foreach (Int32 date in hi.Keys)
+                        int count = historyDays - 1;
+                        foreach (Int32 date in historyMinutes.Keys)
                         {
                             dates[count] = date;
-                            if (hi[date].IsDataValid)
+                            if (historyMinutes[date].IsDataValid)
                             {
                                 // Each valid day is inserted at the front, so a later key ends up
                                 // earlier in the combined series; a day whose data is not valid
                                 // keeps its date slot with empty minutes, so later days stay in
                                 // their slots.
-                                list_tmp.InsertRange(0, hi[date].HistoryMinutes);
+                                list_tmp.InsertRange(0, historyMinutes[date].HistoryMinutes);
                             }
                             else
                             {
@@ -389,15 +390,16 @@ namespace GraphicsLibrary
                             }
                         }
 
-                        // Fewer history days came back than hh asks for, so the remaining front
-                        // slots are filled by stepping back one weekday at a time from the oldest
-                        // date that did come back.
+                        // Fewer history days came back than historyDays asks for, so the remaining
+                        // front slots are filled by stepping back one weekday at a time from the
+                        // oldest date that did come back.
                         if (count >= 0)
                         {
                             Market market = null;
-                            PublicLibrary.Data.GetMarket(this.gv.marketname, ref market);
-                            // count + 1 is the oldest slot filled from hi; with hh = 3 and two
-                            // returned days, count is 0 here and dates[1] is the base.
+                            PublicLibrary.Data.GetMarket(this.codeIndex.marketname, ref market);
+                            // count + 1 is the oldest slot filled from historyMinutes; with
+                            // historyDays = 3 and two returned days, count is 0 here and dates[1]
+                            // is the base.
                             DateTime date_val = DataConversion.Int32ToDate(dates[count + 1]);
                             for (int i = count; i >= 0; i--)
                             {
@@ -418,12 +420,12 @@ namespace GraphicsLibrary
                     }
                     else
                     {
-                        // No history has come back yet, so all hh dates are computed backwards
-                        // from the market's trading date, skipping weekends.
+                        // No history has come back yet, so all historyDays dates are computed
+                        // backwards from the market's trading date, skipping weekends.
                         Market market = null;
-                        PublicLibrary.Data.GetMarket(this.gv.marketname, ref market);
+                        PublicLibrary.Data.GetMarket(this.codeIndex.marketname, ref market);
                         DateTime date_val = DataConversion.Int32ToDate(market.iTodayDate);
-                        for (int i = hh - 1; i >= 0; i--)
+                        for (int i = historyDays - 1; i >= 0; i--)
                         {
                             date_val = date_val.AddDays(-1);
                             if (date_val.DayOfWeek == DayOfWeek.Saturday)
@@ -470,7 +472,7 @@ namespace GraphicsLibrary
                             }
                             else
                             {
-                                v_tmp.zxj = this.gy.qsp;
+                                v_tmp.zxj = this.nowstatic.qsp;
                             }
                         }
                         v_tmp.cjl = (float)item.cjl;
@@ -478,7 +480,7 @@ namespace GraphicsLibrary
 
                         v_cjl += v_tmp.cjl;
                         v_cjje += v_tmp.cjje;
-                        beforecur = PublicLibrary.DataConversion.getComputerPrecision(gv.code);
+                        beforecur = PublicLibrary.DataConversion.getComputerPrecision(codeIndex.code);
                         // With no trade in this minute the running average stays valid if the
                         // totals are nonzero; only when either total is still zero does the
                         // average fall back to the price.
@@ -504,25 +506,25 @@ namespace GraphicsLibrary
                     }
                 }
                 // list_tmp now holds the history minutes, with the recomputed averages, followed
-                // by today's minutes from ha, in time order.
+                // by today's minutes from todayMinutes, in time order.
                 list_tmp.Clear();
                 list_tmp.AddRange(list_base);
                 #endregion
-                if (ha != null)
+                if (todayMinutes != null)
                 {
-                    list_tmp.AddRange(ha);
+                    list_tmp.AddRange(todayMinutes);
                 }
-                // hb is the array the cursor panel indexes with the region's cursor index, so it
-                // must have the same layout as the array passed to the computation.
-                hb = list_tmp.ToArray();
+                // allMinutes is the array the cursor panel indexes with the region's cursor index,
+                // so it must have the same layout as the array passed to the computation.
+                allMinutes = list_tmp.ToArray();
 
                 //状态更新
-                this.gu.getRegionView(0).SetStatusNowBase(this.gw);
-                ComputeCallback v2 = new ComputeCallback(hk);
+                this.g_regionController.getRegionView(0).SetStatusNowBase(this.nowbase);
+                ComputeCallback v2 = new ComputeCallback(ComputeIndicators);
                 // The indicators are computed on a thread-pool thread through the delegate's
                 // BeginInvoke; the auction argument is null, so the auction step is skipped, and v
                 // carries the history dates to MethodCompleted.
-                v2.BeginInvoke(list_tmp.ToArray(), null, this.gx, this.gy, new AsyncCallback(MethodCompleted), v);
+                v2.BeginInvoke(list_tmp.ToArray(), null, this.nowcompute, this.nowstatic, new AsyncCallback(MethodCompleted), v);
             }
         }
 
@@ -531,24 +533,24 @@ namespace GraphicsLibrary
         /// <summary>
         /// 计算指标数据
         /// </summary>
-        private void hk(Q_minBase[] e, Q_minBase[] g, Q_NowCompute p, Q_NowStatic x)
+        private void ComputeIndicators(Q_minBase[] minBases, Q_minBase[] auctionBases, Q_NowCompute compute, Q_NowStatic quoteStatic)
         {
-            // hc keeps two background computations from writing region lines at the same time when
-            // refreshes come quickly one after another.
-            lock (hc)
+            // computeLock keeps two background computations from writing region lines at the same
+            // time when refreshes come quickly one after another.
+            lock (computeLock)
             {
-                int valuationObjCount = gu.getRegionCount();
+                int valuationObjCount = g_regionController.getRegionCount();
                 cgDatas c_datas = new cgDatas();
-                c_datas.minBases = e;
-                c_datas.nowCompute = p;
-                c_datas.nowStatic = x;
-                c_datas.nowBase = gw;
+                c_datas.minBases = minBases;
+                c_datas.nowCompute = compute;
+                c_datas.nowStatic = quoteStatic;
+                c_datas.nowBase = nowbase;
                 c_datas.minHistoryDayCount = 0;
                 c_datas.dayBases = null;
 
                 // The minute array is handed to the controller as the user object, so the drawing
                 // side reads the same array the lines were computed from.
-                gu.setUserObj(e);
+                g_regionController.setUserObj(minBases);
 
                 irConfig c_config = new irConfig();
                 c_config.startIndex = 0;
@@ -558,7 +560,7 @@ namespace GraphicsLibrary
                 bool isSetRange = true;
                 for (int valObj_index = 0; valObj_index < valuationObjCount; valObj_index++)
                 {
-                    List<string> indi_names = gu.getRegionIndiNames(valObj_index);
+                    List<string> indi_names = g_regionController.getRegionIndiNames(valObj_index);
                     List<outputLines> v_outputLineBase_list = new List<outputLines>();
                     outputLines outputLine;
                     for (int j = 0; j < indi_names.Count; j++)
@@ -578,26 +580,26 @@ namespace GraphicsLibrary
                         // Start and end are both set to the line length, for example 1440 points
                         // for one day, or 2880 with one day of history.
                         int t1 = v_outputLineBase_list[0].vList[0].getLength();
-                        gu.setShowRange(0, t1, t1);
+                        g_regionController.setShowRange(0, t1, t1);
                         isSetRange = false;
                     }
-                    gu.setShowLines(valObj_index, v_outputLineBase_list);
+                    g_regionController.setShowLines(valObj_index, v_outputLineBase_list);
                 }
 
                 //集合竞价成交比
-                if (g != null)
+                if (auctionBases != null)
                 {
                     c_datas = new cgDatas();
-                    c_datas.minBases = g;
+                    c_datas.minBases = auctionBases;
                     c_config = new irConfig();
                     c_config.startIndex = 0;
-                    c_config.endIndex = g.Length;
+                    c_config.endIndex = auctionBases.Length;
                     c_config.computeType = IndicatorComputeType.AUCTION;
                     outputLines v_oLine;
                     F_RESULT v1 = indicatorManager.Instance.computeIndicatorNew("auction", c_datas, c_config, out v_oLine, ref stop);
                     if (v1 == F_RESULT.SUCCEED)
                     {
-                        gu.setAutionData(v_oLine);
+                        g_regionController.setAutionData(v_oLine);
                     }
                 }
             }
@@ -613,9 +615,9 @@ namespace GraphicsLibrary
             {
                 return;
             }
-            // AsyncState is the RefreshGraphicInfo built in hk(), so hisDates says how many
+            // AsyncState is the RefreshGraphicInfo built in RefreshAll(), so hisDates says how many
             // history days come before today on the X axis.
-            RefreshGraphicInfo g = (RefreshGraphicInfo)asyncResult.AsyncState;
+            RefreshGraphicInfo refreshInfo = (RefreshGraphicInfo)asyncResult.AsyncState;
             // 计算完成以后开始启动画图线程
             // 画每页面的X坐标 时间
             //在这个地方添加时间,添加在前面时间 在调节X轴坐标值
@@ -628,19 +630,11 @@ namespace GraphicsLibrary
             uint[] Time;
             int t = 0;
             Market v_market = null;
-            PublicLibrary.Data.GetMarket(this.gv.marketname, ref v_market);
+            PublicLibrary.Data.GetMarket(this.codeIndex.marketname, ref v_market);
             DateTime data = DataConversion.Int32ToDate(v_market.iTodayDate);
-            bool isMonday = false;
             // The HK1 session begins the evening before, so on a Monday the start goes back three
             // days to Friday evening.
-            if (data.DayOfWeek == DayOfWeek.Monday)
-            {
-                isMonday = true;
-            }
-            else
-            {
-                isMonday = false;
-            }
+            bool isMonday = data.DayOfWeek == DayOfWeek.Monday;
             if (v_market.m_marketName == Mark.m_cHK1.m_marketName)
             {
 
@@ -702,29 +696,20 @@ namespace GraphicsLibrary
             {
                 return;
             }
-            isMonday = false;
             if (Time.Length > 0)
             {
                 xCoordDateInfo info = new xCoordDateInfo();
-                if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+                if (this.codeIndex.marketname == Mark.m_cHK1.m_marketName)
                 {
                     //添加历史分时数据 
 
-                    if (g.hisDates != null && g.hisDates.Length > 0)
+                    if (refreshInfo.hisDates != null && refreshInfo.hisDates.Length > 0)
                     {
-                        for (; ind < g.hisDates.Length; ind++)
+                        for (; ind < refreshInfo.hisDates.Length; ind++)
                         {
                             //刷新数据
-                            DateTime value_tmp = DateTime.Now;
-                            value_tmp = DataConversion.Int32ToDate(g.hisDates[ind]);
-                            if (value_tmp.DayOfWeek == DayOfWeek.Monday)
-                            {
-                                isMonday = true;
-                            }
-                            else
-                            {
-                                isMonday = false;
-                            }
+                            DateTime value_tmp = DataConversion.Int32ToDate(refreshInfo.hisDates[ind]);
+                            isMonday = value_tmp.DayOfWeek == DayOfWeek.Monday;
                             if (isMonday)
                             {
                                 value_tmp = value_tmp.AddDays(-3);
@@ -817,13 +802,12 @@ namespace GraphicsLibrary
                 }
                 else
                 {
-                    if (g.hisDates != null && g.hisDates.Length > 0)
+                    if (refreshInfo.hisDates != null && refreshInfo.hisDates.Length > 0)
                     {
-                        for (; ind < g.hisDates.Length; ind++)
+                        for (; ind < refreshInfo.hisDates.Length; ind++)
                         {
                             //刷新数据
-                            DateTime value_tmp = DateTime.Now;
-                            value_tmp = DataConversion.Int32ToDate(g.hisDates[ind]);
+                            DateTime value_tmp = DataConversion.Int32ToDate(refreshInfo.hisDates[ind]);
                             value_tmp = value_tmp.AddDays(-1);
 
                             // Each history day starts at 06:00 of the day before its date and ends
@@ -874,7 +858,7 @@ namespace GraphicsLibrary
                     list.Add(info);
                 }
 
-                this.hk(list);
+                this.SetDateInfo(list);
             }
         }
 
@@ -883,19 +867,19 @@ namespace GraphicsLibrary
         /// <summary>
         /// 更新显示分时图内容，线程等待，这个是显示的同步线程，出错则直接退出
         /// </summary>
-        private void hk(List<xCoordDateInfo> e)
+        private void SetDateInfo(List<xCoordDateInfo> dateInfo)
         {
             // MethodCompleted runs on a thread-pool thread, so setting DateInfo and painting are
             // sent to the UI thread with Invoke.
-            if (gt.InvokeRequired)
+            if (g_gView.InvokeRequired)
             {
-                DateInfoCallback d = hk;
-                gt.Invoke(d, new object[] { e });
+                DateInfoCallback d = SetDateInfo;
+                g_gView.Invoke(d, new object[] { dateInfo });
             }
             else
             {
-                gt.DateInfo = e;
-                gt.paintAll();
+                g_gView.DateInfo = dateInfo;
+                g_gView.paintAll();
             }
         }
 
@@ -908,9 +892,9 @@ namespace GraphicsLibrary
         /// <param name="keyData"></param>
         public void SetCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Escape && this.he.Visible)
+            if (keyData == Keys.Escape && this.cursorInfoBox.Visible)
             {
-                this.he.Hide();
+                this.cursorInfoBox.Hide();
             }
         }
 
@@ -927,38 +911,38 @@ namespace GraphicsLibrary
             {
                 case Keys.Left:
                     //当光标时 左右键显示一页区域单位
-                    this.gu.ShowCursor(this.gt.ShowCursor);
-                    this.gt.processCmdKey(ref msg, keyData);
-                    v_status = this.gu.getRegionStatus(0);
-                    this.hk(v_status._vStatus._curIndex);
+                    this.g_regionController.ShowCursor(this.g_gView.ShowCursor);
+                    this.g_gView.processCmdKey(ref msg, keyData);
+                    v_status = this.g_regionController.getRegionStatus(0);
+                    this.ShowCursorInfo(v_status._vStatus._curIndex);
                     break;
                 case Keys.Right:
-                    this.gu.ShowCursor(this.gt.ShowCursor);
-                    this.gt.processCmdKey(ref msg, keyData);
-                    v_status = this.gu.getRegionStatus(0);
-                    this.hk(v_status._vStatus._curIndex);
+                    this.g_regionController.ShowCursor(this.g_gView.ShowCursor);
+                    this.g_gView.processCmdKey(ref msg, keyData);
+                    v_status = this.g_regionController.getRegionStatus(0);
+                    this.ShowCursorInfo(v_status._vStatus._curIndex);
                     break;
                 case Keys.Up:
                     // Up removes one history day and needs no request, because the remaining days
                     // are already stored.
-                    if (this.hh > 0)
+                    if (this.historyDays > 0)
                     {
-                        changeHistoryShow(this.hh - 1);
+                        changeHistoryShow(this.historyDays - 1);
                     }
                     break;
                 case Keys.Down:
                     // Down allows up to 3 here, but changeHistoryShow caps non-HK1 markets at 1;
-                    // the request is still sent with the capped hh.
-                    if (hh < 3)
+                    // the request is still sent with the capped historyDays.
+                    if (historyDays < 3)
                     {
-                        changeHistoryShow(this.hh + 1);
+                        changeHistoryShow(this.historyDays + 1);
                         AddRequst();
                     }
                     break;
                 case Keys.Escape:
-                    if (he.Visible)
+                    if (cursorInfoBox.Visible)
                     {
-                        he.Hide();
+                        cursorInfoBox.Hide();
                         // Returning false after hiding the panel leaves the Escape key to the
                         // normal processing of the form.
                         return false;
@@ -973,36 +957,36 @@ namespace GraphicsLibrary
         /// 在浮动框中显示光标所在位置的数据
         /// </summary>
         /// <param name="e"></param>
-        private void hk(int e)
+        private void ShowCursorInfo(int index)
         {
-            // The cursor index is used on hb directly, so hb must already be filled and match the
-            // drawn data.
-            if (hb == null)
+            // The cursor index is used on allMinutes directly, so allMinutes must already be filled
+            // and match the drawn data.
+            if (allMinutes == null)
             {
                 return;
             }
-            if (hb.Length <= 0)
+            if (allMinutes.Length <= 0)
             {
                 return;
             }
 
             float target_y = 0;
-            for (int i = 0; i < gu.getRegionCount(); i++)
+            for (int i = 0; i < g_regionController.getRegionCount(); i++)
             {
-                if (gu.getRegionView(i).isPointYInsideGfxRect())
+                if (g_regionController.getRegionView(i).isPointYInsideGfxRect())
                 {
-                    target_y = gu.getRegionView(i).GetYData();
+                    target_y = g_regionController.getRegionView(i).GetYData();
                     break;
                 }
             }
-            this.he.SetValue(this.gv, this.hg, hb[e], target_y, this.gy.qsp);
+            this.cursorInfoBox.SetValue(this.codeIndex, this.type, allMinutes[index], target_y, this.nowstatic.qsp);
         }
 
         #endregion
 
         #region 历史天数显示
 
-        private int hh;
+        private int historyDays;
 
         /// <summary>
         /// 外部调用，改变历史天数数据--0--3
@@ -1016,7 +1000,7 @@ namespace GraphicsLibrary
                 hisCount = 0;
             }
             int minCount = 0;
-            if (this.gv.marketname == Mark.m_cHK1.m_marketName)
+            if (this.codeIndex.marketname == Mark.m_cHK1.m_marketName)
             {
                 if (hisCount > 3)
                 {
@@ -1033,31 +1017,31 @@ namespace GraphicsLibrary
                 minCount = 1440;
             }
 
-            if (hh <= 0)
+            if (historyDays <= 0)
             {
                 if (hisCount > 0)
                 {
-                    this.hh = hisCount;
-                    // The controller gets hh + 1 days because today is always drawn after the
-                    // history days.
-                    gu.showHistoryMinutes(this.hh + 1, minCount);
-                    hk();
+                    this.historyDays = hisCount;
+                    // The controller gets historyDays + 1 days because today is always drawn after
+                    // the history days.
+                    g_regionController.showHistoryMinutes(this.historyDays + 1, minCount);
+                    RefreshAll();
                 }
             }
-            else if (hh > 0)
+            else if (historyDays > 0)
             {
                 if (hisCount == 0)
                 {
-                    this.hh = 0;
-                    gu.showHistoryMinutes(this.hh + 1, minCount);
-                    hk();
+                    this.historyDays = 0;
+                    g_regionController.showHistoryMinutes(this.historyDays + 1, minCount);
+                    RefreshAll();
                     return;
                 }
-                if (hh != hisCount)
+                if (historyDays != hisCount)
                 {
-                    this.hh = hisCount;
-                    gu.showHistoryMinutes(this.hh + 1, minCount);
-                    hk();
+                    this.historyDays = hisCount;
+                    g_regionController.showHistoryMinutes(this.historyDays + 1, minCount);
+                    RefreshAll();
                 }
             }
         }
@@ -1072,7 +1056,7 @@ namespace GraphicsLibrary
         /// <param name="dataUpdate"></param>
         public delegate void delegateRequstHistoryMinute(DataUpdate dataUpdate);
         /// 请求历时分时图
-        private delegateRequstHistoryMinute hj;
+        private delegateRequstHistoryMinute mDelegate_RequstHistoryMinute;
         /// <summary>
         /// 请求历史分时图的事件
         /// </summary>
@@ -1081,13 +1065,13 @@ namespace GraphicsLibrary
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.hj = (delegateRequstHistoryMinute)System.Delegate.Combine(this.hj, value);
+                this.mDelegate_RequstHistoryMinute = (delegateRequstHistoryMinute)System.Delegate.Combine(this.mDelegate_RequstHistoryMinute, value);
 
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.hj = (delegateRequstHistoryMinute)System.Delegate.Remove(this.hj, value);
+                this.mDelegate_RequstHistoryMinute = (delegateRequstHistoryMinute)System.Delegate.Remove(this.mDelegate_RequstHistoryMinute, value);
             }
         }
 
@@ -1109,20 +1093,20 @@ namespace GraphicsLibrary
             v1 = new Requst_0x15();
             // iStep is the number of history days wanted, read after changeHistoryShow has clamped
             // it.
-            v1.iStep = this.hh;
-            v1.sCode = this.gv.code;
+            v1.iStep = this.historyDays;
+            v1.sCode = this.codeIndex.code;
             Market market = null;
-            PublicLibrary.Data.GetMarket(gv.marketname, ref market);
+            PublicLibrary.Data.GetMarket(codeIndex.marketname, ref market);
             v1.iTradeTime = market.iTodayDate;
             v.ob = v1;
             // The tag joins the code and the request type, so each instrument has one tag for
             // history-minute requests.
-            v.sTag = this.gv.code + v.bdataType.ToString();
-            v.CodeIndex = this.gv;
+            v.sTag = this.codeIndex.code + v.bdataType.ToString();
+            v.CodeIndex = this.codeIndex;
 
-            if (hj != null)
+            if (mDelegate_RequstHistoryMinute != null)
             {
-                hj(v);
+                mDelegate_RequstHistoryMinute(v);
             }
         }
 
@@ -1137,7 +1121,7 @@ namespace GraphicsLibrary
         {
             get
             {
-                return this.gt.UserLineFocused;
+                return this.g_gView.UserLineFocused;
             }
         }
 
@@ -1146,7 +1130,7 @@ namespace GraphicsLibrary
         /// </summary>
         public void DeleteUserLine()
         {
-            this.gt.DeleteUserLine();
+            this.g_gView.DeleteUserLine();
         }
         #endregion
     }

@@ -162,7 +162,7 @@ namespace GraphicsLibrary.Tests
             {
                 DayChart chart = LoadedDayChart(form, "D2", 20);
                 graphicView view = View(chart, "g_gView");
-                UserControl1 box = Field<UserControl1>(chart, "gszb");
+                UserControl1 box = Field<UserControl1>(chart, "cursorInfoBox");
                 int doubleClicks = 0, presses = 0;
                 chart.DouBClick += () => doubleClicks++;
                 chart.MouseDownn += (s, e) => presses++;
@@ -273,7 +273,7 @@ namespace GraphicsLibrary.Tests
             Application.DoEvents();
             chart.Load(code, CycleType.MIN);
             chart.LoadMsg(Minutes(minutes));
-            graphicView view = View(chart, "gt");
+            graphicView view = View(chart, "g_gView");
             WaitForMinutes(view, minutes, 0);
             return chart;
         }
@@ -284,7 +284,7 @@ namespace GraphicsLibrary.Tests
             using (Form form = Form())
             {
                 MinuteChart chart = LoadedMinuteChart(form, "M1", "CP5", 30);
-                graphicView view = View(chart, "gt");
+                graphicView view = View(chart, "g_gView");
                 graphicRegionView main = view.GRegionList[0];
                 Assert.Equal(new[] { "PRICE", "AVG" }, VarNames(main));
                 Assert.Equal(new[] { "VOL" }, VarNames(view.GRegionList[1]));
@@ -297,7 +297,7 @@ namespace GraphicsLibrary.Tests
                 Assert.True(view.DateInfo.First().isToDayOneIndex);
                 Assert.Equal(1439, view.DateInfo.Last().index);
 
-                UserControl1 box = Field<UserControl1>(chart, "he");
+                UserControl1 box = Field<UserControl1>(chart, "cursorInfoBox");
                 Ui.Call(view, "OnDoubleClick", EventArgs.Empty);
                 Key(chart, Keys.Left);
                 Assert.Equal(28, main.VStatues._curIndex);
@@ -313,7 +313,7 @@ namespace GraphicsLibrary.Tests
             using (Form form = Form())
             {
                 MinuteChart chart = LoadedMinuteChart(form, "H1", "HK1", 20);
-                graphicView view = View(chart, "gt");
+                graphicView view = View(chart, "g_gView");
                 Assert.Equal(603, view.FixedDisplayDistance);
                 Assert.Equal("{0:F3}", view.GRegionList[0].getStatus()._strFromat);
                 Assert.Equal(new[] { 0, 150, 330, 481 }, view.DateInfo.Where(d => !d.isNotDraw).Select(d => d.index));
@@ -339,7 +339,7 @@ namespace GraphicsLibrary.Tests
             using (Form form = Form())
             {
                 MinuteChart chart = LoadedMinuteChart(form, "M2", "CP5", 30);
-                graphicView view = View(chart, "gt");
+                graphicView view = View(chart, "g_gView");
                 List<DataUpdate> requests = new List<DataUpdate>();
                 chart.RequstHistoryMinute += r => requests.Add(r);
                 Key(chart, Keys.Down);
