@@ -188,17 +188,11 @@ namespace GraphicsLibrary.trendBase
       {
         // Scroll back: reshow the last hidden tab and step mCountBegin down. At -1 nothing is
         // hidden and the click is ignored.
-        bool flag = false;
-        int mCountBegin = this.mCountBegin;
-        if (mCountBegin > -1)
-        {
-          UCZiBiaoToolBar.TabStructure tabStructure = this.mGroupOfAllTab[mCountBegin];
-          tabStructure.isVisible = true;
-          this.mGroupOfAllTab[mCountBegin] = tabStructure;
-          flag = true;
-        }
-        if (!flag)
+        if (this.mCountBegin <= -1)
           return;
+        UCZiBiaoToolBar.TabStructure tabStructure = this.mGroupOfAllTab[this.mCountBegin];
+        tabStructure.isVisible = true;
+        this.mGroupOfAllTab[this.mCountBegin] = tabStructure;
         --this.mCountBegin;
         this.ResetTabsBoundsAndReDrawAll(true, true);
       }
@@ -207,25 +201,17 @@ namespace GraphicsLibrary.trendBase
         // ">>" only works while the tabs overflow.
         if (!this.mtsLastButton.rect.Contains(e.Location) || !this.mIsOverFlow)
           return;
-        int mCountBegin = this.mCountBegin;
-        int count = this.mGroupOfAllTab.Count;
         int iCount = 0;
         this.mGroupOfAllTab.GetVisibleCount(true, ref iCount);
-        bool flag = false;
         // Hides one more tab only while hidden plus visible is below the total. Example: 10 tabs,
         // 3 hidden (mCountBegin 2), 7 visible: 2+7 < 10, so tab 3 is hidden and mCountBegin
         // becomes 3.
-        if (mCountBegin + iCount < count)
-        {
-          ++mCountBegin;
-          UCZiBiaoToolBar.TabStructure tabStructure = this.mGroupOfAllTab[mCountBegin];
-          tabStructure.isVisible = false;
-          this.mGroupOfAllTab[mCountBegin] = tabStructure;
-          flag = true;
-        }
-        if (!flag)
+        if (this.mCountBegin + iCount >= this.mGroupOfAllTab.Count)
           return;
         ++this.mCountBegin;
+        UCZiBiaoToolBar.TabStructure tabStructure = this.mGroupOfAllTab[this.mCountBegin];
+        tabStructure.isVisible = false;
+        this.mGroupOfAllTab[this.mCountBegin] = tabStructure;
         this.ResetTabsBoundsAndReDrawAll(true, true);
       }
     }
@@ -240,32 +226,27 @@ namespace GraphicsLibrary.trendBase
       int y = 0;
       int height = this.Height;
       Font font = this.Font;
-      Graphics graphics = (Graphics) null;
+      Graphics graphics;
       if (this.BufferedGraphics != null)
         graphics = this.BufferedGraphics.Graphics;
       else
         graphics = this.CreateGraphics();
-      bool flag = false;
-      if (this.mIsOverFlow)
-        flag = true;
-      else if (this.mCountBegin >= 0)
-        flag = true;
       // The arrows show while overflowing or while any tab is scrolled off, so the user can always
       // scroll back.
-      if (flag)
+      if (this.mIsOverFlow || this.mCountBegin >= 0)
       {
         int width = (int) graphics.MeasureString(this.mtsFirstButton.name, font).Width;
         this.mtsFirstButton.rect = new Rectangle(x, y, width, height);
-        int one = (int) graphics.MeasureString(this.mtsLastButton.name, font).Width;
-        // Both arrows take the width of ">>", so "<<" is measured but ">>" sits at x = one and the
-        // tabs start at 2*one.
-        this.mtsLastButton.rect = new Rectangle(x + one, y, one, height);
-        x = x + one + one;
+        int arrowWidth = (int) graphics.MeasureString(this.mtsLastButton.name, font).Width;
+        // Both arrows take the width of ">>", so "<<" is measured but ">>" sits at x = arrowWidth
+        // and the tabs start at 2*arrowWidth.
+        this.mtsLastButton.rect = new Rectangle(x + arrowWidth, y, arrowWidth, height);
+        x = x + arrowWidth + arrowWidth;
       }
       this.mGroupOfAllTab.ComputeTabBounds(graphics, font, ref x, y, height);
       // Changing mIsOverFlow changes whether the arrows take space, so the layout is redone once.
       // Each branch recurses only when the flag flips, so the depth stays at one.
-      if ((double) x > (double) this._fViewborder && (double) this._fViewborder > 0.0)
+      if (x > this._fViewborder && this._fViewborder > 0.0)
       {
         if (!this.mIsOverFlow)
         {
@@ -305,23 +286,14 @@ namespace GraphicsLibrary.trendBase
       stringFormat.LineAlignment = StringAlignment.Center;
       stringFormat.FormatFlags = StringFormatFlags.NoWrap;
       Font font = this.Font;
-      Brush brush_focused = (Brush) CompositePublicElement.Brush_titlebarfade_fore;
       Pen pen_border = CompositePublicElement.Pen_border;
-      SolidBrush brush_titleButton = CompositePublicElement.Brush_button_color;
-      SolidBrush solidBrush = CompositePublicElement.Brush_button_down_color;
-      bool flag = false;
-      int mCountBegin = this.mCountBegin;
-      if (this.mIsOverFlow)
-        flag = true;
-      else if (mCountBegin >= 0)
-        flag = true;
-      if (flag)
+      if (this.mIsOverFlow || this.mCountBegin >= 0)
       {
         graphics.DrawRectangle(pen_border, this.mtsFirstButton.rect);
         Pen pen;
         // "<<" is drawn in the border colour when there is something to scroll back to, else
         // greyed.
-        if (mCountBegin >= 0)
+        if (this.mCountBegin >= 0)
           pen = new Pen(pen_border.Color, 2f);
         else
           pen = new Pen(System.Drawing.Color.FromArgb(202, 208, 200), 2f);
@@ -352,9 +324,7 @@ namespace GraphicsLibrary.trendBase
           graphics.FillPolygon(fill, points_1);
         pen.Dispose();
       }
-      // The arguments are shifted against DrawTabs' parameter names: the focus brush fills
-      // "brush", the button colour "brush_focused", the pressed colour "brush_titleButton".
-      this.mGroupOfAllTab.DrawTabs(graphics, font, brush_focused, (Brush) brush_titleButton, (Brush) solidBrush, pen_border, stringFormat);
+      this.mGroupOfAllTab.DrawTabs(graphics, font, CompositePublicElement.Brush_titlebarfade_fore, CompositePublicElement.Brush_button_color, CompositePublicElement.Brush_button_down_color, pen_border, stringFormat);
       // The outline leaves 70 pixels on the right; the data panel is also 70 wide.
       graphics.DrawRectangle(pen_border, 0, 0, this.Width - 70, this.Height - 1);
       stringFormat.Dispose();
@@ -419,13 +389,13 @@ namespace GraphicsLibrary.trendBase
 
       public void DrawTabs(Graphics g, Font font, Brush brush, Brush brush_focused, Brush brush_titleButton, Pen pen_border, StringFormat sf)
       {
-        foreach (UCZiBiaoToolBar.TabStructure tabStructure in (List<UCZiBiaoToolBar.TabStructure>) this)
+        foreach (UCZiBiaoToolBar.TabStructure tabStructure in this)
         {
           if (tabStructure.isVisible)
           {
             if (tabStructure.isFocused)
             {
-              g.DrawString(tabStructure.name, font, brush_focused, (RectangleF) tabStructure.rect, sf);
+              g.DrawString(tabStructure.name, font, brush_focused, tabStructure.rect, sf);
             }
             else
             {
@@ -433,11 +403,11 @@ namespace GraphicsLibrary.trendBase
               {
                 case UCZiBiaoToolBar.TabKind.isTitleButton_ZhiBiao:
                 case UCZiBiaoToolBar.TabKind.isTitleButton_Template:
-                  g.DrawString(tabStructure.name, font, brush_titleButton, (RectangleF) tabStructure.rect, sf);
+                  g.DrawString(tabStructure.name, font, brush_titleButton, tabStructure.rect, sf);
                   break;
                 case UCZiBiaoToolBar.TabKind.isContentButton_ZhiBiao:
                 case UCZiBiaoToolBar.TabKind.isContentButton_Template:
-                  g.DrawString(tabStructure.name, font, brush, (RectangleF) tabStructure.rect, sf);
+                  g.DrawString(tabStructure.name, font, brush, tabStructure.rect, sf);
                   break;
               }
             }
@@ -461,7 +431,7 @@ namespace GraphicsLibrary.trendBase
             tabClicked.isValid = true;
             // Hands out this same list, not a copy, so writes through listTabs change the
             // toolbar's tabs.
-            tabClicked.listTabs = (List<UCZiBiaoToolBar.TabStructure>) this;
+            tabClicked.listTabs = this;
             return tabClicked;
           }
         }
@@ -499,13 +469,12 @@ namespace GraphicsLibrary.trendBase
       /// </summary>
       public void ComputeTabBounds(Graphics g, Font font, ref int x, int y, int dh)
       {
-        int width = 40;
         for (int index = 0; index < this.Count; ++index)
         {
           UCZiBiaoToolBar.TabStructure tabStructure = this[index];
           if (tabStructure.isVisible)
           {
-            width = (int) g.MeasureString(tabStructure.name, font).Width + 4;
+            int width = (int) g.MeasureString(tabStructure.name, font).Width + delta;
             tabStructure.rect = new Rectangle(x, y, width, dh);
             this[index] = tabStructure;
             x += width;

@@ -27,7 +27,7 @@ namespace GraphicsLibrary.trendBase
     private static StringFormat stringFormat_right;
     private float fontHeight;
     private float fontWidth;
-    private bool hadCaculation;
+    private bool hadCalculation;
     private static SolidBrush brush_volume;
     private static SolidBrush brush_up;
     private static SolidBrush brush_down;
@@ -47,18 +47,18 @@ namespace GraphicsLibrary.trendBase
     {
       this.InitializeComponent();
       this.SetStyle(ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
-      UserControl1.stringFormat_left = new StringFormat();
-      UserControl1.stringFormat_left.Alignment = StringAlignment.Near;
-      UserControl1.stringFormat_left.LineAlignment = StringAlignment.Center;
-      UserControl1.stringFormat_left.FormatFlags = StringFormatFlags.NoWrap;
-      UserControl1.stringFormat_right = new StringFormat();
-      UserControl1.stringFormat_right.Alignment = StringAlignment.Far;
-      UserControl1.stringFormat_right.LineAlignment = StringAlignment.Center;
-      UserControl1.stringFormat_right.FormatFlags = StringFormatFlags.NoWrap;
-      UserControl1.brush_volume = CompositePublicElement.Brush_SubVol;
-      UserControl1.brush_up = CompositePublicElement.Brush_UpPrice;
-      UserControl1.brush_down = CompositePublicElement.Brush_DownPrice;
-      UserControl1.brush_none = CompositePublicElement.Brush_BlancePrice;
+      stringFormat_left = new StringFormat();
+      stringFormat_left.Alignment = StringAlignment.Near;
+      stringFormat_left.LineAlignment = StringAlignment.Center;
+      stringFormat_left.FormatFlags = StringFormatFlags.NoWrap;
+      stringFormat_right = new StringFormat();
+      stringFormat_right.Alignment = StringAlignment.Far;
+      stringFormat_right.LineAlignment = StringAlignment.Center;
+      stringFormat_right.FormatFlags = StringFormatFlags.NoWrap;
+      brush_volume = CompositePublicElement.Brush_SubVol;
+      brush_up = CompositePublicElement.Brush_UpPrice;
+      brush_down = CompositePublicElement.Brush_DownPrice;
+      brush_none = CompositePublicElement.Brush_BlancePrice;
       this.BackColor = Color.Black;
       this.Width = 70;
       this.MouseClick += new MouseEventHandler(this.UCChart_MouseClick);
@@ -96,7 +96,7 @@ namespace GraphicsLibrary.trendBase
         return;
       // Hand cursor over the top-right area, the same strip a click in UCChart_MouseClick uses to
       // hide the panel.
-      if ((double) e.X > 50.0 && (double) e.Y < (double) this.fontHeight)
+      if (e.X > 50 && e.Y < this.fontHeight)
         this.Cursor = Cursors.Hand;
       else
         this.Cursor = Cursors.Default;
@@ -105,7 +105,7 @@ namespace GraphicsLibrary.trendBase
     private void UCChart_MouseClick(object sender, MouseEventArgs e)
     {
       // Only a click inside the box x 51..58, y 4..11 hides the panel; everything else is ignored.
-      if ((double) e.X <= 50.0 || (double) e.X >= 59.0 || ((double) e.Y <= 3.0 || (double) e.Y >= 12.0))
+      if (e.X <= 50 || e.X >= 59 || e.Y <= 3 || e.Y >= 12)
         return;
       this.Visible = false;
     }
@@ -127,11 +127,11 @@ namespace GraphicsLibrary.trendBase
     {
       // Row height and label width are measured once, on the first paint, with this panel's font;
       // rows are fontHeight apart.
-      if (!this.hadCaculation)
+      if (!this.hadCalculation)
       {
-        this.fontHeight = e.Graphics.MeasureString("一", UserControl1.f_normal).Height + 4f;
-        this.fontWidth = e.Graphics.MeasureString("999", UserControl1.f_normal).Width;
-        this.hadCaculation = true;
+        this.fontHeight = e.Graphics.MeasureString("一", f_normal).Height + 4f;
+        this.fontWidth = e.Graphics.MeasureString("999", f_normal).Width;
+        this.hadCalculation = true;
       }
       e.Graphics.DrawRectangle(CompositePublicElement.Pen_border, this.ClientRectangle.X, this.ClientRectangle.Y, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
       RectangleF layoutRectangle = new RectangleF(0.0f, 0.0f, this.fontWidth, this.fontHeight);
@@ -139,123 +139,123 @@ namespace GraphicsLibrary.trendBase
       // three rows down and values two, so each value sits in the row under its label.
       if (this.mTag == 1)
       {
-        e.Graphics.DrawString("日期:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
-        e.Graphics.DrawString("时间", UserControl1.f_normal, (Brush) UserControl1.brush_up, new RectangleF(layoutRectangle.X + 50f, layoutRectangle.Y, layoutRectangle.Width - 50f, layoutRectangle.Height), UserControl1.stringFormat_left);
+        e.Graphics.DrawString("日期:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
+        e.Graphics.DrawString("时间", f_normal, brush_up, new RectangleF(layoutRectangle.X + 50f, layoutRectangle.Y, layoutRectangle.Width - 50f, layoutRectangle.Height), stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 3f;
-        e.Graphics.DrawString(StringLookup.ah(582439702), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString(StringLookup.ah(582439702), f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("开盘:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("开盘:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("收盘:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("收盘:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("最高:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("最高:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("最低:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("最低:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("涨跌:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("涨跌:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("幅度:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("幅度:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("总量:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("总量:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("金额:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("金额:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         if (this.values != null)
         {
           this.q_Day = (q_dayBase) this.values[0];
-          float qsp = (float) this.values[1];
-          RectangleF layoutRectangle1 = new RectangleF(0.0f, 0.0f, (float) this.Width, this.fontHeight);
+          float yData = (float) this.values[1];
+          RectangleF layoutRectangle1 = new RectangleF(0.0f, 0.0f, this.Width, this.fontHeight);
           DateTime dateTime = DataConversion.UInt32ToDateTime(this.q_Day.date);
           layoutRectangle1.Y += this.fontHeight;
           // Cycles below cycle_day print the date as yyyyMMdd built from numbers and the time
           // without seconds; daily and longer cycles add seconds.
           if (this.cycleType < CycleType.cycle_day)
-            e.Graphics.DrawString((dateTime.Year * 10000 + dateTime.Month * 100 + dateTime.Day).ToString(), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+            e.Graphics.DrawString((dateTime.Year * 10000 + dateTime.Month * 100 + dateTime.Day).ToString(), f_normal, brush_none, layoutRectangle1, stringFormat_right);
           else
-            e.Graphics.DrawString(dateTime.ToString("yyyyMMdd"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+            e.Graphics.DrawString(dateTime.ToString("yyyyMMdd"), f_normal, brush_none, layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight;
           if (this.cycleType < CycleType.cycle_day)
-            e.Graphics.DrawString(dateTime.ToString("HH:mm"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+            e.Graphics.DrawString(dateTime.ToString("HH:mm"), f_normal, brush_none, layoutRectangle1, stringFormat_right);
           else
-            e.Graphics.DrawString(dateTime.ToString("HH:mm:ss"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+            e.Graphics.DrawString(dateTime.ToString("HH:mm:ss"), f_normal, brush_none, layoutRectangle1, stringFormat_right);
           string format = "N2";
           // Prices use three decimals except for market "HK050", which uses two.
           if (this.nowIndex.marketname != "HK050")
             format = "N3";
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(qsp.ToString(format), UserControl1.f_normal, (Brush) UserControl1.brush_up, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(yData.ToString(format), f_normal, brush_up, layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Day.kpj.ToString(format), UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush((float) this.q_Day.kpj, (float) this.q_Day.qsp), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Day.kpj.ToString(format), f_normal, this.getCompareDownOrUpBrush(this.q_Day.kpj, this.q_Day.qsp), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Day.spj.ToString(format), UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush((float) this.q_Day.spj, (float) this.q_Day.qsp), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Day.spj.ToString(format), f_normal, this.getCompareDownOrUpBrush(this.q_Day.spj, this.q_Day.qsp), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Day.zgj.ToString(format), UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush((float) this.q_Day.zgj, (float) this.q_Day.qsp), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Day.zgj.ToString(format), f_normal, this.getCompareDownOrUpBrush(this.q_Day.zgj, this.q_Day.qsp), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Day.zdj.ToString(format), UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush((float) this.q_Day.zdj, (float) this.q_Day.qsp), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Day.zdj.ToString(format), f_normal, this.getCompareDownOrUpBrush(this.q_Day.zdj, this.q_Day.qsp), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
           // zdf and zf are coloured by sign, against zero rather than the previous close.
-          e.Graphics.DrawString(this.q_Day.zdf.ToString("N2") + "%", UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush(this.q_Day.zdf, 0.0f), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Day.zdf.ToString("N2") + "%", f_normal, this.getCompareDownOrUpBrush(this.q_Day.zdf, 0.0f), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Day.zf.ToString("N2") + "%", UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush(this.q_Day.zf, 0.0f), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Day.zf.ToString("N2") + "%", f_normal, this.getCompareDownOrUpBrush(this.q_Day.zf, 0.0f), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Day.cjl, "N2", "万手"), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(DataConversion.LargeNumberToText(this.q_Day.cjl, "N2", "万手"), f_normal, brush_volume, layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Day.cjje, "N2"), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(DataConversion.LargeNumberToText(this.q_Day.cjje, "N2"), f_normal, brush_volume, layoutRectangle1, stringFormat_right);
         }
       }
       else if (this.mTag == 2)
       {
-        e.Graphics.DrawString("报价:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
-        e.Graphics.DrawString("时间", UserControl1.f_normal, (Brush) UserControl1.brush_up, new RectangleF(layoutRectangle.X + 50f, layoutRectangle.Y, layoutRectangle.Width - 50f, layoutRectangle.Height), UserControl1.stringFormat_left);
+        e.Graphics.DrawString("报价:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
+        e.Graphics.DrawString("时间", f_normal, brush_up, new RectangleF(layoutRectangle.X + 50f, layoutRectangle.Y, layoutRectangle.Width - 50f, layoutRectangle.Height), stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 3f;
-        e.Graphics.DrawString(StringLookup.ah(582442684), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString(StringLookup.ah(582442684), f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString(StringLookup.ah(582442639), UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString(StringLookup.ah(582442639), f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("成交:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("成交:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("涨跌:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("涨跌:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("涨幅:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("涨幅:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("成交量:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("成交量:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         layoutRectangle.Y += this.fontHeight * 2f;
-        e.Graphics.DrawString("成交额:", UserControl1.f_normal, (Brush) UserControl1.brush_volume, layoutRectangle, UserControl1.stringFormat_left);
+        e.Graphics.DrawString("成交额:", f_normal, brush_volume, layoutRectangle, stringFormat_left);
         if (this.values != null)
         {
           this.q_Min = (Q_minBase) this.values[0];
-          float num1 = (float) this.values[1];
-          float num2 = (float) this.values[2];
-          RectangleF layoutRectangle1 = new RectangleF(0.0f, 0.0f, (float) this.Width, this.fontHeight);
+          float yData = (float) this.values[1];
+          float referencePrice = (float) this.values[2];
+          RectangleF layoutRectangle1 = new RectangleF(0.0f, 0.0f, this.Width, this.fontHeight);
           DateTime dateTime = DataConversion.UInt32ToDateTime(this.q_Min.cjsj);
           layoutRectangle1.Y += this.fontHeight;
-          e.Graphics.DrawString(dateTime.ToString("yyyyMMdd"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(dateTime.ToString("yyyyMMdd"), f_normal, brush_none, layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight;
-          e.Graphics.DrawString(dateTime.ToString("HH:mm"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(dateTime.ToString("HH:mm"), f_normal, brush_none, layoutRectangle1, stringFormat_right);
           string format = "N2";
           if (this.nowIndex.marketname != "HK050")
             format = "N3";
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(num1.ToString(format), UserControl1.f_normal, (Brush) UserControl1.brush_up, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(yData.ToString(format), f_normal, brush_up, layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Min.mpjj.ToString(format), UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush(this.q_Min.mpjj, num2), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Min.mpjj.ToString(format), f_normal, this.getCompareDownOrUpBrush(this.q_Min.mpjj, referencePrice), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Min.zxj.ToString(format), UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush(this.q_Min.zxj, num2), layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Min.zxj.ToString(format), f_normal, this.getCompareDownOrUpBrush(this.q_Min.zxj, referencePrice), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          float f1 = 0.0f;
+          float change = 0.0f;
           // Change and percent stay 0 when the reference price is not positive, which also avoids
           // dividing by zero. Example: zxj 10.5, reference 10 gives 0.500 and 5.00%.
-          if ((double) num2 > 0.0)
-            f1 = this.q_Min.zxj - num2;
-          e.Graphics.DrawString(f1.ToString(format), UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush(f1, 0.0f), layoutRectangle1, UserControl1.stringFormat_right);
+          if (referencePrice > 0.0)
+            change = this.q_Min.zxj - referencePrice;
+          e.Graphics.DrawString(change.ToString(format), f_normal, this.getCompareDownOrUpBrush(change, 0.0f), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          float f2 = 0.0f;
-          if ((double) num2 > 0.0)
-            f2 = (float) (((double) this.q_Min.zxj - (double) num2) * 100.0) / num2;
-          e.Graphics.DrawString(f2.ToString("N2") + "%", UserControl1.f_normal, (Brush) this.getCompareDownOrUpBrush(f2, 0.0f), layoutRectangle1, UserControl1.stringFormat_right);
+          float changePercent = 0.0f;
+          if (referencePrice > 0.0)
+            changePercent = (float) (((double) this.q_Min.zxj - (double) referencePrice) * 100.0) / referencePrice;
+          e.Graphics.DrawString(changePercent.ToString("N2") + "%", f_normal, this.getCompareDownOrUpBrush(changePercent, 0.0f), layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(this.q_Min.cjl.ToString(), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(this.q_Min.cjl.ToString(), f_normal, brush_none, layoutRectangle1, stringFormat_right);
           layoutRectangle1.Y += this.fontHeight * 2f;
-          e.Graphics.DrawString(DataConversion.LargeNumberToText((double) this.q_Min.cjje, "N2"), UserControl1.f_normal, (Brush) UserControl1.brush_none, layoutRectangle1, UserControl1.stringFormat_right);
+          e.Graphics.DrawString(DataConversion.LargeNumberToText(this.q_Min.cjje, "N2"), f_normal, brush_none, layoutRectangle1, stringFormat_right);
         }
       }
       // The panel's height follows its content: last label row plus two rows. Setting Height
@@ -269,11 +269,11 @@ namespace GraphicsLibrary.trendBase
     /// </summary>
     public SolidBrush getCompareDownOrUpBrush(float inNum1, float inNum2)
     {
-      if ((double) inNum1 > (double) inNum2)
-        return UserControl1.brush_up;
-      if ((double) inNum2 > (double) inNum1)
-        return UserControl1.brush_down;
-      return UserControl1.brush_none;
+      if (inNum1 > inNum2)
+        return brush_up;
+      if (inNum2 > inNum1)
+        return brush_down;
+      return brush_none;
     }
 
     /// <summary>
