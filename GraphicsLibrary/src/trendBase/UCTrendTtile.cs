@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Collections.Generic;
 namespace GraphicsLibrary.trendBase
 {
     public class UCTrendTtile : GraphicsControl
@@ -100,7 +99,7 @@ namespace GraphicsLibrary.trendBase
         {
             // The previous value is kept so a repaint is requested only when the hovered row
             // changes, not on every mouse move.
-            int temp = _mouseMoveBox;
+            int previousBox = _mouseMoveBox;
 
             if (_index.marketname == "CP5")
             {
@@ -127,7 +126,7 @@ namespace GraphicsLibrary.trendBase
                 else if (e.Y >= _line * 9 && e.Y < _line * 10)
                     _mouseMoveBox = 5;
             }
-            if (temp != _mouseMoveBox)
+            if (previousBox != _mouseMoveBox)
                 this.Invalidate();
         }
 
@@ -264,13 +263,13 @@ namespace GraphicsLibrary.trendBase
 
             // Text rows start 3 pixels down, while the highlight and hit test start rows at _line
             // * k, so the text sits slightly below its box.
-            RectangleF rectangleF = new RectangleF(0f, 3f, (float)this.Width, this._line);
+            RectangleF rectangleF = new RectangleF(0f, 3f, this.Width, this._line);
             g.DrawRectangle(mainBorderPen, 0, 0, this.Width - 1, this.Height - 1);
 
             // The five-level area splits the width left after the label column evenly between
             // price and lot. For example, a Width of 300 with _line2 of 40 gives 130 each.
-            float str = ((float)this.Width - this._line2) / 2f;
-            string str1 = string.Empty;
+            float columnWidth = (this.Width - this._line2) / 2f;
+            string text = string.Empty;
             if (_index.marketname == "CP5")
             {
                 // The highlight row index must follow the same order as the rows drawn below: ask5
@@ -279,124 +278,124 @@ namespace GraphicsLibrary.trendBase
                 {
                     case -5:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 0 + 1, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 0 + 1, this.Width - 2, this._line);
                             break;
                         }
                     case -4:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 1 + 1, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 1 + 1, this.Width - 2, this._line);
                             break;
                         }
                     case -3:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 2 + 1, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 2 + 1, this.Width - 2, this._line);
                             break;
                         }
                     case -2:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 3 + 1, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 3 + 1, this.Width - 2, this._line);
                             break;
                         }
                     case -1:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 4 + 1, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 4 + 1, this.Width - 2, this._line);
                             break;
                         }
                     case 1:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 5 + 1, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 5 + 1, this.Width - 2, this._line);
                             break;
                         }
                     case 2:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 6 + 1f, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 6 + 1f, this.Width - 2, this._line);
                             break;
                         }
                     case 3:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 7 + 1f, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 7 + 1f, this.Width - 2, this._line);
                             break;
                         }
                     case 4:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 8 + 1, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 8 + 1, this.Width - 2, this._line);
                             break;
                         }
                     case 5:
                         {
-                            g.FillRectangle(mainListBrush, 1f, this._line * 9 + 1f, (float)(this.Width - 2), this._line);
+                            g.FillRectangle(mainListBrush, 1f, this._line * 9 + 1f, this.Width - 2, this._line);
                             break;
                         }
                 }
 
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Sell + "五";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Sell + "五";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.ask5.ToString(), font, getTrendTxtBrush(this._glob.ask5, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.askLot5.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
 
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Sell + "四";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Sell + "四";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.ask4.ToString(), font, getTrendTxtBrush(this._glob.ask4, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.askLot4.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
 
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Sell + "三";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Sell + "三";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.ask3.ToString(), font, getTrendTxtBrush(this._glob.ask3, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.askLot3.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
 
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Sell + "二";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Sell + "二";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.ask2.ToString(), font, getTrendTxtBrush(this._glob.ask2, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.askLot2.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
             }
 
             rectangleF.X = 1;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Sell + "一";
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Sell + "一";
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
-            rectangleF.Width = str;
+            rectangleF.Width = columnWidth;
             g.DrawString(_glob.ask1.ToString(), font, getTrendTxtBrush(this._glob.ask1, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-            rectangleF.X = rectangleF.X + str;
+            rectangleF.X = rectangleF.X + columnWidth;
             g.DrawString(_glob.askLot1.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
             rectangleF.Y = rectangleF.Y + this._line;
 
             // This divider separates the sell levels from the buy levels. It sits 2 pixels above
             // the first buy row.
-            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y - 2), new PointF((float)this.Width, rectangleF.Y - 2));
+            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y - 2), new PointF(this.Width, rectangleF.Y - 2));
 
             rectangleF.X = 1;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Buy + "一";
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Buy + "一";
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
-            rectangleF.Width = str;
+            rectangleF.Width = columnWidth;
             g.DrawString(_glob.bid1.ToString(), font, getTrendTxtBrush(this._glob.bid1, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-            rectangleF.X = rectangleF.X + str;
+            rectangleF.X = rectangleF.X + columnWidth;
             g.DrawString(_glob.bidLot1.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
             rectangleF.Y = rectangleF.Y + this._line;
             // The five-level layout is drawn only for market "CP5". Any other market shows just
@@ -405,51 +404,51 @@ namespace GraphicsLibrary.trendBase
             {
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Buy + "二";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Buy + "二";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.bid2.ToString(), font, getTrendTxtBrush(this._glob.bid2, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.bidLot2.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
 
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Buy + "三";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Buy + "三";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.bid3.ToString(), font, getTrendTxtBrush(this._glob.bid3, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.bidLot3.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
 
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Buy + "四";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Buy + "四";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.bid4.ToString(), font, getTrendTxtBrush(this._glob.bid4, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.bidLot4.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
 
                 rectangleF.X = 1;
                 rectangleF.Width = this._line2;
-                str1 = LangResource.Instance.Buy + "五";
-                g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+                text = LangResource.Instance.Buy + "五";
+                g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
                 rectangleF.X = rectangleF.X + this._line2;
-                rectangleF.Width = str;
+                rectangleF.Width = columnWidth;
                 g.DrawString(_glob.bid5.ToString(), font, getTrendTxtBrush(this._glob.bid5, this._glob.lastClose), rectangleF, rightCenterStringFormat);
-                rectangleF.X = rectangleF.X + str;
+                rectangleF.X = rectangleF.X + columnWidth;
                 g.DrawString(_glob.bidLot5.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
                 rectangleF.Y = rectangleF.Y + this._line;
             }
 
             // This divider closes the price levels. The summary block starts 1 pixel below it.
-            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y - 1f), new PointF((float)this.Width, rectangleF.Y - 1f));
+            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y - 1f), new PointF(this.Width, rectangleF.Y - 1f));
 
             // The summary area fits two label/value pairs per row. Each value column is half the
             // width minus one label column. Width / 2 is integer division, done before the
@@ -459,15 +458,15 @@ namespace GraphicsLibrary.trendBase
             rectangleF.X = 1;
             rectangleF.Width = this._line2;
             rectangleF.Y = rectangleF.Y + 1;
-            str1 = LangResource.Instance.Lastest;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Lastest;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
             g.DrawString(_glob.last.ToString(), font, getTrendTxtBrush(this._glob.last, this._glob.lastClose), rectangleF, rightCenterStringFormat);
             rectangleF.X = rectangleF.X + width;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Open;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Open;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
             g.DrawString(_glob.open.ToString(), font, getTrendTxtBrush(this._glob.open, this._glob.lastClose), rectangleF, rightCenterStringFormat);
@@ -475,16 +474,16 @@ namespace GraphicsLibrary.trendBase
             rectangleF.Y = rectangleF.Y + this._line;
             rectangleF.X = 1;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Change;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Change;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
             // Change is coloured against zero rather than against the last close.
             g.DrawString(_glob.upDown.ToString(), font, getTrendTxtBrush(this._glob.upDown, 0M), rectangleF, rightCenterStringFormat);
             rectangleF.X = rectangleF.X + width;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.High;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.High;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
             g.DrawString(_glob.high.ToString(), font, getTrendTxtBrush(this._glob.high, this._glob.lastClose), rectangleF, rightCenterStringFormat);
@@ -492,24 +491,24 @@ namespace GraphicsLibrary.trendBase
             rectangleF.Y = rectangleF.Y + this._line;
             rectangleF.X = 1;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Change + "%";
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Change + "%";
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
             // upDownRate is a fraction, so it is scaled to percent. For example, 0.0123 becomes
             // 1.23.
-            str1 = (_glob.upDownRate * 100).ToString();
+            text = (_glob.upDownRate * 100).ToString();
             // A minus sign is added when the change is negative but the rate text carries no sign.
             // This keeps the percentage sign consistent with the change value above it.
-            if (_glob.upDown < 0M && !str1.StartsWith("-"))
-                str1 = "-" + str1;
+            if (_glob.upDown < 0M && !text.StartsWith("-"))
+                text = "-" + text;
             // The text is parsed back to decimal and shown with two decimals, so 1.2345 displays
             // as "1.23%".
-            g.DrawString(string.Format("{0:F}", Convert.ToDecimal(str1)) + "%", font, getTrendTxtBrush(this._glob.upDown, 0M), rectangleF, rightCenterStringFormat);
+            g.DrawString(string.Format("{0:F}", Convert.ToDecimal(text)) + "%", font, getTrendTxtBrush(this._glob.upDown, 0M), rectangleF, rightCenterStringFormat);
             rectangleF.X = rectangleF.X + width;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Low;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Low;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
             g.DrawString(_glob.low.ToString(), font, getTrendTxtBrush(this._glob.low, this._glob.lastClose), rectangleF, rightCenterStringFormat);
@@ -517,24 +516,24 @@ namespace GraphicsLibrary.trendBase
             rectangleF.Y = rectangleF.Y + this._line;
             rectangleF.X = 1;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Band + "%";
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.Band + "%";
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
-            float volume = float.NaN;
+            float band = float.NaN;
             // The band is (high - low) / lastClose * 100. For example, high 96, low 94 and
             // lastClose 95 give about 2.105, shown as "2.11%". A zero lastClose shows 0 and avoids
             // dividing by zero.
             if (_glob.lastClose != 0)
-                volume = (float)((_glob.high - _glob.low) / _glob.lastClose * 100);
+                band = (float)((_glob.high - _glob.low) / _glob.lastClose * 100);
             else
-                volume = 0;
-            str1 = volume.ToString();
-            g.DrawString(string.Format("{0:F}", Convert.ToDecimal(str1)) + "%", font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
+                band = 0;
+            text = band.ToString();
+            g.DrawString(string.Format("{0:F}", Convert.ToDecimal(text)) + "%", font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
             rectangleF.X = rectangleF.X + width;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.LastClose;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.LastClose;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
             g.DrawString(_glob.lastClose.ToString(), font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
@@ -542,43 +541,43 @@ namespace GraphicsLibrary.trendBase
             rectangleF.Y = rectangleF.Y + this._line;
             rectangleF.X = 1;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.TotalQty;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.TotalQty;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
-            str1 = DataConversion.LargeNumberToText(_glob.volume, string.Empty);
-            g.DrawString(str1, font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
+            text = DataConversion.LargeNumberToText(_glob.volume, string.Empty);
+            g.DrawString(text, font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
             rectangleF.X = rectangleF.X + width;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.TotalTurnover;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftCenterStringFormat);
+            text = LangResource.Instance.TotalTurnover;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftCenterStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = width;
-            str1 = DataConversion.LargeNumberToText((double)this._glob.turnOver, string.Empty);
-            g.DrawString(str1, font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
+            text = DataConversion.LargeNumberToText((double)this._glob.turnOver, string.Empty);
+            g.DrawString(text, font, CompositePublicElement.Brush_TrendValue_ZF, rectangleF, rightCenterStringFormat);
             rectangleF.Y = rectangleF.Y + this._line;
 
             // This divider sits above the trade list header.
-            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y), new PointF((float)this.Width, rectangleF.Y));
+            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y), new PointF(this.Width, rectangleF.Y));
 
             rectangleF.X = 1;
             rectangleF.Y = rectangleF.Y + 2;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Time;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftBottomStringFormat);
+            text = LangResource.Instance.Time;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftBottomStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.X = rectangleF.X + width;
             rectangleF.Width = this._line2;
-            str1 = LangResource.Instance.Price;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, leftBottomStringFormat);
+            text = LangResource.Instance.Price;
+            g.DrawString(text, font, mainTextBrush, rectangleF, leftBottomStringFormat);
             rectangleF.X = rectangleF.X + this._line2;
             rectangleF.Width = this.Width - rectangleF.X;
-            str1 = LangResource.Instance.Volume;
-            g.DrawString(str1, font, mainTextBrush, rectangleF, rightBottomStringFormat);
+            text = LangResource.Instance.Volume;
+            g.DrawString(text, font, mainTextBrush, rectangleF, rightBottomStringFormat);
             // The trade rows start one row height below the header, less 1 pixel, directly under
             // the header line.
             rectangleF.Y = rectangleF.Y + this._line - 1;
-            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y), new PointF((float)this.Width, rectangleF.Y));
+            g.DrawLine(mainBorderPen, new PointF(0f, rectangleF.Y), new PointF(this.Width, rectangleF.Y));
 
             #region 递增每秒成交数据
             // The trade list grows only while painting. The first paint after a reset only records
@@ -593,21 +592,21 @@ namespace GraphicsLibrary.trendBase
                 if (chg != 0)
                 {
                     _lastVol = _glob.volume;
-                    QuoteSnapshot rt = new QuoteSnapshot();
-                    rt.quoteTime = _glob.quoteTime;
-                    rt.last = _glob.last;
-                    rt.lastClose = _glob.lastClose;
-                    rt.ask = _glob.ask1;
-                    rt.bid = _glob.bid1;
-                    rt.vol = chg;
-                    _list.Add(rt);
+                    QuoteSnapshot snapshot = new QuoteSnapshot();
+                    snapshot.quoteTime = _glob.quoteTime;
+                    snapshot.last = _glob.last;
+                    snapshot.lastClose = _glob.lastClose;
+                    snapshot.ask = _glob.ask1;
+                    snapshot.bid = _glob.bid1;
+                    snapshot.vol = chg;
+                    _list.Add(snapshot);
                     // The visible row count is the height left below the header divided by the row
                     // height. For example, (400 - 300) / 20 gives 5 rows. Convert.ToInt32 rounds
                     // to the nearest whole number rather than truncating.
-                    var i = Convert.ToInt32((Height - rectangleF.Y) / _line);
+                    var rowCount = Convert.ToInt32((Height - rectangleF.Y) / _line);
                     // One oldest row is dropped per added row, so the list holds at most one row
                     // more than before each add.
-                    if (_list.Count > i)
+                    if (_list.Count > rowCount)
                         _list.RemoveAt(0);
                 }
             }
