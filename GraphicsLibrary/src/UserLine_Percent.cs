@@ -39,65 +39,65 @@ namespace GraphicsLibrary
                     // The label brush takes the line colour so each text matches its line.
                     SolidBrush sb = new SolidBrush(p.Color);
 
-                    float c1 = y1;
-                    float pc1 = startDataPoint.DataPoint_YData;
+                    float levelY = y1;
+                    float levelPrice = startDataPoint.DataPoint_YData;
                     // The two end levels use pen p and span the whole plot width; the inner
                     // fractions use p2.
                     gr.DrawLine(p, grv.GfxRect.Left, y1, grv.GfxRect.Right, y1);
-                    gr.DrawString(StringLookup.ah(582440000) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    gr.DrawString(StringLookup.ah(582440000) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = endDataPoint.DataPoint_YData;
-                    c1 = y2;
+                    levelPrice = endDataPoint.DataPoint_YData;
+                    levelY = y2;
                     gr.DrawLine(p, grv.GfxRect.Left, y2, grv.GfxRect.Right, y2);
-                    gr.DrawString(StringLookup.ah(582440014) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    gr.DrawString(StringLookup.ah(582440014) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
                     // The price and the pixel Y use the same fraction, so labels stay aligned with
                     // their lines. Example: prices 10 and 20 at 0.25 give 12.5; Ys 100 and 60 give
                     // 90.
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.125f;
-                    c1 = y1 - (y1 - y2) * 0.125f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582440030) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.125f;
+                    levelY = y1 - (y1 - y2) * 0.125f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582440030) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.25f;
-                    c1 = y1 - (y1 - y2) * 0.25f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439853) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.25f;
+                    levelY = y1 - (y1 - y2) * 0.25f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439853) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.33f;
-                    c1 = y1 - (y1 - y2) * 0.33f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439868) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.33f;
+                    levelY = y1 - (y1 - y2) * 0.33f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439868) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.375f;
-                    c1 = y1 - (y1 - y2) * 0.375f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439819) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.375f;
+                    levelY = y1 - (y1 - y2) * 0.375f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439819) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.5f;
-                    c1 = y1 - (y1 - y2) * 0.5f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439834) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.5f;
+                    levelY = y1 - (y1 - y2) * 0.5f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439834) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.625f;
-                    c1 = y1 - (y1 - y2) * 0.625f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439913) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.625f;
+                    levelY = y1 - (y1 - y2) * 0.625f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439913) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.67f;
-                    c1 = y1 - (y1 - y2) * 0.67f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439928) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.67f;
+                    levelY = y1 - (y1 - y2) * 0.67f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439928) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.75f;
-                    c1 = y1 - (y1 - y2) * 0.75f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439879) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.75f;
+                    levelY = y1 - (y1 - y2) * 0.75f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439879) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
 
-                    pc1 = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.875f;
-                    c1 = y1 - (y1 - y2) * 0.875f;
-                    gr.DrawLine(p2, grv.GfxRect.Left, c1, grv.GfxRect.Right, c1);
-                    gr.DrawString(StringLookup.ah(582439894) + grv.getNumberString(pc1), grv.userLineTextFont, sb, grv.GfxRect.Left, c1);
+                    levelPrice = startDataPoint.DataPoint_YData - (startDataPoint.DataPoint_YData - endDataPoint.DataPoint_YData) * 0.875f;
+                    levelY = y1 - (y1 - y2) * 0.875f;
+                    gr.DrawLine(p2, grv.GfxRect.Left, levelY, grv.GfxRect.Right, levelY);
+                    gr.DrawString(StringLookup.ah(582439894) + grv.getNumberString(levelPrice), grv.userLineTextFont, sb, grv.GfxRect.Left, levelY);
                     sb.Dispose();
 
                     // Handles are only updated inside the y1 != y2 branch, so a flat shape keeps
