@@ -22,7 +22,7 @@ namespace GraphicsLibrary
         /// Starts at a point no real form location is likely to have, so the first real location
         /// always counts as a change.
         /// </summary>
-        Point originalFormLoaction = new Point(-10000, -10000);
+        Point originalFormLocation = new Point(-10000, -10000);
 
         public GraphicsControl()
         {
@@ -109,7 +109,7 @@ namespace GraphicsLibrary
         protected override int OnFirstPaint(PaintEventArgs e)
         {
             originalForm = FindForm();
-            originalFormLoaction = originalForm.Location;
+            originalFormLocation = originalForm.Location;
             // Removing the handler before adding it keeps exactly one subscription even if the
             // first paint runs again for the same form.
             originalForm.LocationChanged -= originalForm_LocationChanged;
@@ -131,7 +131,7 @@ namespace GraphicsLibrary
                     originalForm = null;
                 }
                 originalForm = findForm;
-                originalFormLoaction = originalForm.Location;
+                originalFormLocation = originalForm.Location;
                 originalForm.LocationChanged -= originalForm_LocationChanged;
                 originalForm.LocationChanged += originalForm_LocationChanged;
                 OnFormChanged(originalForm);
@@ -152,9 +152,9 @@ namespace GraphicsLibrary
             }
             // Minimizing moves the form off screen, so that move is not reported; a repeated event
             // at the same location is also ignored.
-            if (changedForm.WindowState != FormWindowState.Minimized && changedForm.Location != originalFormLoaction)
+            if (changedForm.WindowState != FormWindowState.Minimized && changedForm.Location != originalFormLocation)
             {
-                originalFormLoaction = changedForm.Location;
+                originalFormLocation = changedForm.Location;
                 OnFormLocationChanged_NotWindowMinimized();
             }
         }

@@ -108,9 +108,9 @@ namespace GraphicsLibrary
     /// <summary>
     /// 用于修改时间段的委托
     /// </summary>
-    /// <param name="beignIndex"></param>
+    /// <param name="beginIndex"></param>
     /// <param name="endIndex"></param>
-    public delegate void ScrollValueChanged(int beignIndex, int endIndex);
+    public delegate void ScrollValueChanged(int beginIndex, int endIndex);
 
 	/// <summary>
 	/// 界面刷新的委托

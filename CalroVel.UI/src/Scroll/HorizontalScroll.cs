@@ -205,7 +205,7 @@ namespace CalroVel.UI.Scroll
 				return;
 			if(e.X>=scrollerLocation && e.X<scrollerLocation+scrollerSize)
 			{
-				difffer=e.X-scrollerLocation;
+				dragOffset=e.X-scrollerLocation;
 				this.dragScroll=true;
 			}
 			else if(e.X<this.Height)
@@ -239,15 +239,15 @@ namespace CalroVel.UI.Scroll
 			{
 				if(this.dragScroll)
 				{
-					// difffer keeps the grab point under the cursor, so the thumb does not jump to
+					// dragOffset keeps the grab point under the cursor, so the thumb does not jump to
 					// put its left edge at the mouse. The thumb is clamped between the two arrow
 					// buttons.
-					if(e.X<this.Height+difffer)
+					if(e.X<this.Height+dragOffset)
 						scrollerLocation=Height;
-					else if(e.X>Width-Height-scrollerSize+difffer)
+					else if(e.X>Width-Height-scrollerSize+dragOffset)
 						scrollerLocation=Width-Height-scrollerSize;
 					else
-						scrollerLocation=e.X-difffer;
+						scrollerLocation=e.X-dragOffset;
 					this.Invalidate();
 					// Drag moves only repaint. The offset reaches the host through the 1 ms timer2
 					// tick, which runs once and stops, so a burst of moves sends few events.
@@ -268,7 +268,7 @@ namespace CalroVel.UI.Scroll
 			}
 		}
 		#endregion
-		private int difffer=0;
+		private int dragOffset=0;
 		private bool dragScroll=false;
 
 		public delegate void ScrolledEventHandle(int contentLocation);

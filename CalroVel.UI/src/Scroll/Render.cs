@@ -178,83 +178,83 @@ namespace CalroVel.UI.Scroll
 				// Grip marks are four short 1 px bars placed 2 px apart around the thumb centre.
 				// Each bar is split into two halves with gradients going Begin to Middle, then
 				// Middle to End. Example: Height 20 gives halves of 6 px starting at y 4.
-				int handerLenght=Math.Max(1,(scroller.Height-8)/2);
+				int handerLength=Math.Max(1,(scroller.Height-8)/2);
 				int top=4;
 				// On bars under 10 px the grip starts one pixel higher so it still fits inside the
 				// border.
 				if(scroller.Height<10)
 					top=3;
-				rect=new Rectangle(scrollerLocation+scrollerSize/2-3,top,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2-3,top,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(scrollerLocation+scrollerSize/2-3,top+handerLenght,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2-3,top+handerLength,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(scrollerLocation+scrollerSize/2-1,top,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2-1,top,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(scrollerLocation+scrollerSize/2-1,top+handerLenght,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2-1,top+handerLength,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(scrollerLocation+scrollerSize/2+1,top,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2+1,top,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(scrollerLocation+scrollerSize/2+1,top+handerLenght,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2+1,top+handerLength,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(scrollerLocation+scrollerSize/2+3,top,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2+3,top,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(scrollerLocation+scrollerSize/2+3,top+handerLenght,1,handerLenght);
+				rect=new Rectangle(scrollerLocation+scrollerSize/2+3,top+handerLength,1,handerLength);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Vertical);
 				g.FillRectangle(rf,rect);
 			}
 			else
 			{
-				int handerLenght=Math.Max(1,(scroller.Width-8)/2);
+				int handerLength=Math.Max(1,(scroller.Width-8)/2);
 				int left=4;
 				if(scroller.Width<10)
 					left=3;
-				rect=new Rectangle(left,scrollerLocation+scrollerSize/2-3,handerLenght,1);
+				rect=new Rectangle(left,scrollerLocation+scrollerSize/2-3,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2-3,handerLenght,1);
+				rect=new Rectangle(handerLength+left,scrollerLocation+scrollerSize/2-3,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 
-				rect=new Rectangle(left,scrollerLocation+scrollerSize/2-1,handerLenght,1);
+				rect=new Rectangle(left,scrollerLocation+scrollerSize/2-1,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2-1,handerLenght,1);
+				rect=new Rectangle(handerLength+left,scrollerLocation+scrollerSize/2-1,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 
-				rect=new Rectangle(left,scrollerLocation+scrollerSize/2+1,handerLenght,1);
+				rect=new Rectangle(left,scrollerLocation+scrollerSize/2+1,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2+1,handerLenght,1);
+				rect=new Rectangle(handerLength+left,scrollerLocation+scrollerSize/2+1,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
 
-				rect=new Rectangle(left,scrollerLocation+scrollerSize/2+3,handerLenght,1);
+				rect=new Rectangle(left,scrollerLocation+scrollerSize/2+3,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorBegin,style.ScrollerHanderColorMiddle,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);
-				rect=new Rectangle(handerLenght+left,scrollerLocation+scrollerSize/2+3,handerLenght,1);
+				rect=new Rectangle(handerLength+left,scrollerLocation+scrollerSize/2+3,handerLength,1);
 				rf.Dispose();
 				rf=new LinearGradientBrush(rect,style.ScrollerHanderColorMiddle,style.ScrollerHanderColorEnd,LinearGradientMode.Horizontal);
 				g.FillRectangle(rf,rect);

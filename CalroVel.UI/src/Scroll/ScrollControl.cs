@@ -34,7 +34,7 @@ namespace CalroVel.UI.Scroll
         /// <summary>
         /// 内容控件
         /// </summary>
-        private Control contentContral;
+        private Control contentControl;
         /// <summary>
         /// 容器
         /// </summary>
@@ -183,24 +183,24 @@ namespace CalroVel.UI.Scroll
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Control ContentContrl
         {
-            get { return contentContral; }
+            get { return contentControl; }
             set
             {
                 // The previous content control is let go along with its handlers.
-                if (contentContral != null)
+                if (contentControl != null)
                 {
-                    contentContral.SizeChanged -= new EventHandler(ScrollControl_SizeChanged);
-                    contentContral.MouseWheel -= new MouseEventHandler(ContentL_MouseWheel);
-                    contentContral.KeyDown -= new KeyEventHandler(ContentL_KeyDown);
+                    contentControl.SizeChanged -= new EventHandler(ScrollControl_SizeChanged);
+                    contentControl.MouseWheel -= new MouseEventHandler(ContentL_MouseWheel);
+                    contentControl.KeyDown -= new KeyEventHandler(ContentL_KeyDown);
                 }
-                contentContral = value;
+                contentControl = value;
                 // The two scrollbars are always Controls[0] and Controls[1], so a third child can
                 // only be the previous content control, which is replaced.
                 if (this.Controls.Count == 3)
                 {
                     this.Controls.RemoveAt(2);
                 }
-                this.Controls.Add(contentContral);
+                this.Controls.Add(contentControl);
                 this.SizeChanged -= new EventHandler(ScrollControl_SizeChanged);
                 this.SizeChanged += new EventHandler(ScrollControl_SizeChanged);
                 ContentContrl.SizeChanged += new EventHandler(ScrollControl_SizeChanged);
@@ -312,13 +312,13 @@ namespace CalroVel.UI.Scroll
             {
                 // Container length excludes the other bar and the margins, matching the widths
                 // used in the size handler.
-                horizontalScroll.InitSize(contentContral.Width, this.Width - (verticalScroll.Visible ? verticalScroll.Width : 0)
-                                                               - ContentControlMargin.Left - ContentControlMargin.Right, contentContral.Location.X);
+                horizontalScroll.InitSize(contentControl.Width, this.Width - (verticalScroll.Visible ? verticalScroll.Width : 0)
+                                                               - ContentControlMargin.Left - ContentControlMargin.Right, contentControl.Location.X);
             }
             if (verticalScroll.Visible)
             {
-                verticalScroll.InitSize(contentContral.Height, this.Height - (horizontalScroll.Visible ? horizontalScroll.Height : 0)
-                                                             - ContentControlMargin.Top - ContentControlMargin.Bottom, contentContral.Location.Y);
+                verticalScroll.InitSize(contentControl.Height, this.Height - (horizontalScroll.Visible ? horizontalScroll.Height : 0)
+                                                             - ContentControlMargin.Top - ContentControlMargin.Bottom, contentControl.Location.Y);
             }
         }
 
@@ -328,7 +328,7 @@ namespace CalroVel.UI.Scroll
         /// <param name="contentLocation"></param>
         private void Scroll_Scrolled(int contentLocation)
         {
-            ContentContrl.Location = new Point(contentLocation, contentContral.Location.Y);
+            ContentContrl.Location = new Point(contentLocation, contentControl.Location.Y);
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace CalroVel.UI.Scroll
         /// <param name="contentLocation"></param>
         private void ContentL_Scrolled(int contentLocation)
         {
-            ContentContrl.Location = new Point(contentContral.Location.X, contentLocation);
+            ContentContrl.Location = new Point(contentControl.Location.X, contentLocation);
         }
 
         private void ContentL_MouseWheel(object sender, MouseEventArgs e)
