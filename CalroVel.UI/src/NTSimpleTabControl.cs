@@ -123,11 +123,11 @@ namespace CalroVel.UI
                 if (i == selectedIndex)
                 {
                     g.DrawLine(selectedForeColor, prevX, 0, prevX + itemWidth - 1, 0);
-                    g.DrawLine(selectedForeColor, prevX, 0, prevX, (float)(this.Height - 2));
-                    g.DrawLine(selectedForeColor, prevX + itemWidth - 1, 0, prevX + itemWidth - 1, (float)(this.Height - 2));
-                    g.DrawLine(selectedForeColor, prevX, (float)(this.Height - 2), prevX + itemWidth - 1, (float)(this.Height - 2));
+                    g.DrawLine(selectedForeColor, prevX, 0, prevX, this.Height - 2);
+                    g.DrawLine(selectedForeColor, prevX + itemWidth - 1, 0, prevX + itemWidth - 1, this.Height - 2);
+                    g.DrawLine(selectedForeColor, prevX, this.Height - 2, prevX + itemWidth - 1, this.Height - 2);
 
-                    rectF = new RectangleF(prevX + 1, 1, itemWidth - 2, (float)(this.Height - 4));
+                    rectF = new RectangleF(prevX + 1, 1, itemWidth - 2, this.Height - 4);
                     brush = new LinearGradientBrush(rectF, NTSkin.TabButtonSelectedBackColorBegin, NTSkin.TabButtonSelectedBackColorEnd, LinearGradientMode.Vertical);
 
                     g.FillRectangle(brush, rectF);

@@ -250,9 +250,9 @@ namespace GraphicsLibrary
                     // Taking and releasing both device contexts probes whether the buffer and the
                     // control surface are still usable; an ArgumentException here rebuilds the
                     // buffer before the copy below uses it.
-                    IntPtr hdcBufferedGrhaphics = bufferedGraphics.Graphics.GetHdc();
+                    IntPtr hdcBufferedGraphics = bufferedGraphics.Graphics.GetHdc();
                     IntPtr hdcGraphics = graphic.GetHdc();
-                    bufferedGraphics.Graphics.ReleaseHdc(hdcBufferedGrhaphics);
+                    bufferedGraphics.Graphics.ReleaseHdc(hdcBufferedGraphics);
                     graphic.ReleaseHdc(hdcGraphics);
                 }
                 catch (System.ArgumentException ex)

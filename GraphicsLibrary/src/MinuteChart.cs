@@ -270,7 +270,7 @@ namespace GraphicsLibrary
                 foreach (q_dayBase item in list)
                 {
                     v.cjsj = item.date;
-                    v.zxj = (float)item.spj;
+                    v.zxj = item.spj;
                     // A zero close takes the previous minute's price, or the previous close (qsp)
                     // for the first minute.
                     if (v.zxj == 0)
@@ -284,8 +284,8 @@ namespace GraphicsLibrary
                             v.zxj = this.nowstatic.qsp;
                         }
                     }
-                    v.cjl = (float)item.cjl;
-                    v.cjje = (float)item.cjje;
+                    v.cjl = item.cjl;
+                    v.cjje = item.cjje;
 
                     v_cjl += v.cjl;
                     v_cjje += v.cjje;
@@ -463,7 +463,7 @@ namespace GraphicsLibrary
                             v_cjje = 0;
                         }
                         v_tmp.cjsj = item.cjsj;
-                        v_tmp.zxj = (float)item.zxj;
+                        v_tmp.zxj = item.zxj;
                         if (v_tmp.zxj == 0)
                         {
                             if (list_base.Count > 0)
@@ -475,8 +475,8 @@ namespace GraphicsLibrary
                                 v_tmp.zxj = this.nowstatic.qsp;
                             }
                         }
-                        v_tmp.cjl = (float)item.cjl;
-                        v_tmp.cjje = (float)item.cjje;
+                        v_tmp.cjl = item.cjl;
+                        v_tmp.cjje = item.cjje;
 
                         v_cjl += v_tmp.cjl;
                         v_cjje += v_tmp.cjje;

@@ -46,18 +46,18 @@ namespace CalroVel.UI.Scroll
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.timer1 = new System.Windows.Forms.Timer(this.components);
-			this.timer2 = new System.Windows.Forms.Timer(this.components);
+			this.timerWatchArrowMouseDown = new System.Windows.Forms.Timer(this.components);
+			this.timerWatchMouseMove = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			// 
-			// timer1
+			// timerWatchArrowMouseDown
 			// 
-			this.timer1.Tick += new System.EventHandler(this.Div);
+			this.timerWatchArrowMouseDown.Tick += new System.EventHandler(this.timerWatchArrowMouseDown_Tick);
 			// 
-			// timer2
+			// timerWatchMouseMove
 			// 
-			this.timer2.Interval=1;
-			this.timer2.Tick += new System.EventHandler(this.UIRefresh);
+			this.timerWatchMouseMove.Interval=1;
+			this.timerWatchMouseMove.Tick += new System.EventHandler(this.UIRefresh);
 			// 
 			// HorizontalScroll
 			// 
@@ -141,25 +141,25 @@ namespace CalroVel.UI.Scroll
 		/// <summary>
 		/// 滚动条的长度
 		/// </summary>
-		/// <param name="a"></param>
-		/// <param name="b"></param>
-        private void ScrollerSize(int a, int b)
+		/// <param name="contentSize"></param>
+		/// <param name="containerSize"></param>
+        private void ScrollerSize(int contentSize, int containerSize)
         {
             // Thumb length is the visible fraction of the track, where the track is the width
             // minus two square arrow buttons of side Height. Example: Width 200, Height 20, 10 of
             // 40 columns visible gives 10*160/40 = 40 px.
-            float m = (float)(b * (Width - this.Height * 2)) / (float)a;
+            float size = (float)(containerSize * (Width - this.Height * 2)) / (float)contentSize;
             // At least 1 px, so a very long content still has a thumb to scroll with.
-            this.scrollerSize = System.Math.Max(1, System.Convert.ToInt32(m));
+            this.scrollerSize = System.Math.Max(1, System.Convert.ToInt32(size));
         }
 
-        private void ScrollerLocation(int a, int b)
+        private void ScrollerLocation(int contentSize, int contentLocation)
         {
             // Maps the content offset into track pixels, shifted right by Height past the left
             // arrow. The hosting view passes offsets as negatives, so Abs is taken. Example:
             // offset -20 of 40 on a 160 px track gives 20*160/40+20 = 100.
-            float m = (float)(System.Math.Abs(b) * (Width - this.Height * 2)) / (float)a + Height;
-            this.scrollerLocation = System.Convert.ToInt32(m);
+            float location = (float)(System.Math.Abs(contentLocation) * (Width - this.Height * 2)) / (float)contentSize + Height;
+            this.scrollerLocation = System.Convert.ToInt32(location);
             // When the position is clamped to either end of the track, the corrected content
             // offset is pushed back to the host so it does not stay past the end.
             if (this.scrollerLocation < this.Height || (this.Width == 0))
@@ -185,8 +185,8 @@ namespace CalroVel.UI.Scroll
 			// Inverse of ScrollerLocation. The result is always zero or negative, matching the
 			// sign convention the host uses for offsets. Example: thumb at 100, Height 20, content
 			// 40, track 160 gives (80*40)/160 = 20, returned as -20.
-			float n=(float)((this.scrollerLocation-this.Height)*this.contentSize)/(float)(Width-this.Height*2);
-            return -(System.Math.Abs(System.Convert.ToInt32(n)));
+			float offset=(float)((this.scrollerLocation-this.Height)*this.contentSize)/(float)(Width-this.Height*2);
+            return -(System.Math.Abs(System.Convert.ToInt32(offset)));
 		}
 		#region 成次处理方法
 		protected override void OnPaint(PaintEventArgs pe)
@@ -210,13 +210,13 @@ namespace CalroVel.UI.Scroll
 			}
 			else if(e.X<this.Height)
 			{
-				this.ImageDiv=Direction.Left;
-				this.timer1.Start();
+				this.direction=Direction.Left;
+				this.timerWatchArrowMouseDown.Start();
 			}
 			else if(e.X>=Width-this.Height)
 			{
-				this.ImageDiv=Direction.Right;
-				this.timer1.Start();
+				this.direction=Direction.Right;
+				this.timerWatchArrowMouseDown.Start();
 			}
 			else if(e.X>=Height && e.X<scrollerLocation)
 			{
@@ -249,22 +249,22 @@ namespace CalroVel.UI.Scroll
 					else
 						scrollerLocation=e.X-dragOffset;
 					this.Invalidate();
-					// Drag moves only repaint. The offset reaches the host through the 1 ms timer2
+					// Drag moves only repaint. The offset reaches the host through the 1 ms timerWatchMouseMove
 					// tick, which runs once and stops, so a burst of moves sends few events.
-					if(!this.timer2.Enabled)
-						this.timer2.Start();
+					if(!this.timerWatchMouseMove.Enabled)
+						this.timerWatchMouseMove.Start();
 				}
 			}
 		}
 		private void MouseUpScroller(object sender, MouseEventArgs e)
 		{
 			this.dragScroll=false;
-			// If the button is released before the first timer1 tick, the direct Div call still
-			// gives a single 10 px step.
-			if(this.timer1.Enabled)
+			// If the button is released before the first timerWatchArrowMouseDown tick, the direct
+			// timerWatchArrowMouseDown_Tick call still gives a single 10 px step.
+			if(this.timerWatchArrowMouseDown.Enabled)
 			{
-				this.timer1.Enabled=false;
-				this.Div(null,null);
+				this.timerWatchArrowMouseDown.Enabled=false;
+				this.timerWatchArrowMouseDown_Tick(null,null);
 			}
 		}
 		#endregion
@@ -275,18 +275,18 @@ namespace CalroVel.UI.Scroll
 		public ScrolledEventHandle ScrolledEvent;
 
 		#region 事件处理,定时器
-		private void Div(object source, EventArgs e)
+		private void timerWatchArrowMouseDown_Tick(object source, EventArgs e)
 		{
-			this.Scroll(ImageDiv);
+			this.Scroll(direction);
 		}
 		private void UIRefresh(object source, EventArgs e)
 		{
 			if(ScrolledEvent!=null)
 				this.ScrolledEvent(this.GetContentLocation());
-			this.timer2.Enabled=false;
+			this.timerWatchMouseMove.Enabled=false;
 		}
-		private System.Windows.Forms.Timer timer1;
-		private System.Windows.Forms.Timer timer2;//刷新滚动条左移右滑动的显示
+		private System.Windows.Forms.Timer timerWatchArrowMouseDown;
+		private System.Windows.Forms.Timer timerWatchMouseMove;//刷新滚动条左移右滑动的显示
 		#endregion
 		#region 滚动条左右步进
 
@@ -313,7 +313,7 @@ namespace CalroVel.UI.Scroll
 			if(this.ScrolledEvent!=null)
 				this.ScrolledEvent(this.GetContentLocation());
 		}
-		private Direction ImageDiv;//方向控制
+		private Direction direction;//方向控制
 		#endregion
 	}
 }

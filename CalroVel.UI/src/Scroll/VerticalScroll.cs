@@ -151,9 +151,9 @@ namespace CalroVel.UI.Scroll
             // The track is the height minus two square arrow buttons of side Width. Example:
             // Height 200, Width 13 gives a 174 pixel track; container 100 of content 400 gives a
             // 43.5 to 44 pixel thumb.
-            float temp = (float)(containerSize * (this.Height - this.Width * 2)) / (contentSize);
+            float size = (float)(containerSize * (this.Height - this.Width * 2)) / (contentSize);
             // At least 1 px, so a very tall content still has a thumb to scroll with.
-            scrollSize = Math.Max(1, Convert.ToInt32(temp));
+            scrollSize = Math.Max(1, Convert.ToInt32(size));
         }
 
         /// <summary>
@@ -164,8 +164,8 @@ namespace CalroVel.UI.Scroll
         {
             // Thumb top is the content offset scaled to the track, plus the top arrow. Example:
             // offset -200 of 400 on a 174 track gives 87 + 13 = 100.
-            float temp = (float)(Math.Abs(contentLocation) * (this.Height - this.Width * 2)) / contentSize + this.Width;
-            location = Convert.ToInt32(temp);
+            float top = (float)(Math.Abs(contentLocation) * (this.Height - this.Width * 2)) / contentSize + this.Width;
+            location = Convert.ToInt32(top);
 
             // When clamped to either end, the content is moved to match the clamped thumb
             // position.
@@ -196,8 +196,8 @@ namespace CalroVel.UI.Scroll
             {
                 // Inverse of CalculateLocation: the thumb top at 100 gives (100 - 13) * 400 / 174
                 // = 200, so the content is placed at -200.
-                float temp = (float)((this.location - this.Width) * contentSize) / (this.Height - this.Width * 2);
-                return -Math.Abs(Convert.ToInt32(temp));
+                float offset = (float)((this.location - this.Width) * contentSize) / (this.Height - this.Width * 2);
+                return -Math.Abs(Convert.ToInt32(offset));
             }
         }
 
