@@ -14,17 +14,17 @@ namespace CalroVel.UI
     {
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// Holds the button layout, not a result. The click handlers turn it into a DialogResult
-        /// according to which button position was pressed.
+        /// The button layout. The click handlers turn it into a DialogResult according to which
+        /// button position was pressed.
         /// </summary>
-        private MessageBoxButtons _result;
+        private MessageBoxButtons _buttons;
         private NTLabel _lblMessage;
         private NTPictureBox _PicBoxIcon;
         private NTButton _btn1;
         private NTButton _btn2;
         private NTButton _btn3;
-        private Image _CloseImage = CalroVel.UI.Properties.Resources.logo;
-        private Image _icon = CalroVel.UI.Properties.Resources.lockscreen_close;
+        private Image _IconImage = CalroVel.UI.Properties.Resources.logo;
+        private Image _CloseImage = CalroVel.UI.Properties.Resources.lockscreen_close;
         private bool dispEnable;
         private Point dispPoint = Point.Empty;
         private Pen borderpen = new Pen(System.Drawing.Color.FromArgb(74, 38, 2));
@@ -32,7 +32,7 @@ namespace CalroVel.UI
         private FlowLayoutPanel _FlowPanelButton;
         private Panel _PanelButton;
         private NTPanel _PanelTitle;
-        private NTLabel _lblIocn;
+        private NTLabel _lblIcon;
         private NTLabel _lblTitle;
         private NTLabel _lblClose;
 
@@ -42,7 +42,7 @@ namespace CalroVel.UI
         /// </summary>
         public NTMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            this._result = buttons;
+            this._buttons = buttons;
             // Must run before CommonSetting, which writes to the controls created here.
             InitializeComponent();
             
@@ -78,7 +78,7 @@ namespace CalroVel.UI
         public NTMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon,
             string button1Text, string button2Text, string button3Text)
         {
-            this._result = buttons;
+            this._buttons = buttons;
             InitializeComponent();
             CommonSetting(text, caption, buttons, icon, button1Text, button2Text, button3Text);
         }
@@ -141,24 +141,24 @@ namespace CalroVel.UI
             int messageTextHeight = 0;
             // Splits on CR or LF alone and drops empty entries. So "a\r\nb" gives two lines, and
             // blank lines add no height.
-            string[] textTemp = text.Split("\r\n".ToCharArray(0, "\r\n".Length), StringSplitOptions.RemoveEmptyEntries);
-            for (int i = 0; i < textTemp.Length; i++)
+            string[] lines = text.Split("\r\n".ToCharArray(0, "\r\n".Length), StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < lines.Length; i++)
             {
                 //每行约17个字符，根据内容计算其行数。
-                if (textTemp[i].Length % 17 == 0)
+                if (lines[i].Length % 17 == 0)
                 {
-                    messageTextHeight = messageTextHeight + textTemp[i].Length / 17;
+                    messageTextHeight = messageTextHeight + lines[i].Length / 17;
                 }
                 else
                 {
                     // Ceiling division by 17 characters per line: 17 gives 1, 18 gives 2, 35 gives
                     // 3. Empty text gives 0 lines.
-                    messageTextHeight = messageTextHeight + textTemp[i].Length / 17 + 1;
+                    messageTextHeight = messageTextHeight + lines[i].Length / 17 + 1;
                 }
             }
             // Each estimated line is as tall as one line of the message's text in the label's
             // font, so every line has room to be drawn.
-            _lblMessage.Height = messageTextHeight * TextRenderer.MeasureText(string.Concat(textTemp), _lblMessage.Font).Height;
+            _lblMessage.Height = messageTextHeight * TextRenderer.MeasureText(string.Concat(lines), _lblMessage.Font).Height;
             // The form height below adds the label height and this Y. One 12 px line gives
             // 78 + 12 + 24 = 114 px.
             if (messageTextHeight <= 2)//文字两行以内时靠下，多于两行时靠上
@@ -224,7 +224,7 @@ namespace CalroVel.UI
         /// </summary>
         private void NTMessageBox_btn1_Click(object sender, System.EventArgs e)
         {
-            switch (_result)
+            switch (_buttons)
             {
                 case MessageBoxButtons.OK:
                     DialogResult = DialogResult.OK;
@@ -249,7 +249,7 @@ namespace CalroVel.UI
         /// </summary>
         private void NTMessageBox_btn2_Click(object sender, System.EventArgs e)
         {
-            switch (_result)
+            switch (_buttons)
             {
                 case MessageBoxButtons.OKCancel:
                     DialogResult = DialogResult.Cancel;
@@ -273,7 +273,7 @@ namespace CalroVel.UI
         /// </summary>
         private void NTMessageBox_btn3_Click(object sender, System.EventArgs e)
         {
-            switch (_result)
+            switch (_buttons)
             {
                 case MessageBoxButtons.YesNoCancel:
                     DialogResult = DialogResult.Cancel;
@@ -298,8 +298,8 @@ namespace CalroVel.UI
         /// </summary>
         private void NTMessageBox_Load(object sender, System.EventArgs e)
         {
-            _lblIocn.Image = _CloseImage;
-            _lblClose.Image = _icon;
+            _lblIcon.Image = _IconImage;
+            _lblClose.Image = _CloseImage;
             //设置表单默认属性
             this.AcceptButton = _btn1;
             this.CancelButton = _btn2;
@@ -428,7 +428,7 @@ namespace CalroVel.UI
             this._PanelTitle = new CalroVel.UI.NTPanel();
             this._lblClose = new CalroVel.UI.NTLabel();
             this._lblTitle = new CalroVel.UI.NTLabel();
-            this._lblIocn = new CalroVel.UI.NTLabel();
+            this._lblIcon = new CalroVel.UI.NTLabel();
             this._PanelButton.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._PicBoxIcon)).BeginInit();
             this._PanelTitle.SuspendLayout();
@@ -517,7 +517,7 @@ namespace CalroVel.UI
             // 
             this._PanelTitle.Controls.Add(this._lblClose);
             this._PanelTitle.Controls.Add(this._lblTitle);
-            this._PanelTitle.Controls.Add(this._lblIocn);
+            this._PanelTitle.Controls.Add(this._lblIcon);
             this._PanelTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this._PanelTitle.Location = new System.Drawing.Point(0, 0);
             this._PanelTitle.Name = "_PanelTitle";
@@ -556,17 +556,17 @@ namespace CalroVel.UI
             this._lblTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseDown);
             this._lblTitle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseUp);
             // 
-            // _lblIocn
+            // _lblIcon
             // 
-            this._lblIocn.BackColor = System.Drawing.Color.Transparent;
-            this._lblIocn.BorderColer = System.Drawing.Color.Empty;
-            this._lblIocn.Location = new System.Drawing.Point(7, 6);
-            this._lblIocn.Name = "_lblIocn";
-            this._lblIocn.Size = new System.Drawing.Size(16, 16); 
-            this._lblIocn.TabIndex = 17;
-            this._lblIocn.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseMove);
-            this._lblIocn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseDown);
-            this._lblIocn.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseUp);
+            this._lblIcon.BackColor = System.Drawing.Color.Transparent;
+            this._lblIcon.BorderColer = System.Drawing.Color.Empty;
+            this._lblIcon.Location = new System.Drawing.Point(7, 6);
+            this._lblIcon.Name = "_lblIcon";
+            this._lblIcon.Size = new System.Drawing.Size(16, 16); 
+            this._lblIcon.TabIndex = 17;
+            this._lblIcon.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseMove);
+            this._lblIcon.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseDown);
+            this._lblIcon.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseUp);
             // 
             // NTMessageBox
             // 
