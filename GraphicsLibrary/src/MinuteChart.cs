@@ -191,18 +191,18 @@ namespace GraphicsLibrary
                     // A new instrument starts without history, so the controller is reset to one
                     // day of the market's width.
                     historyDays = 0;
-                    int t1 = 0;
+                    int dayMinutes = 0;
                     if (this.codeIndex.marketname == Mark.m_cHK1.m_marketName)
                     {
-                        t1 = 603;
+                        dayMinutes = 603;
                     }
                     else
                     {
-                        t1 = 1440;
+                        dayMinutes = 1440;
                     }
                     // HK1 instruments use a 603-minute trading day; other markets use a full
                     // 1440-minute day.
-                    g_regionController.showHistoryMinutes(this.historyDays + 1, t1);
+                    g_regionController.showHistoryMinutes(this.historyDays + 1, dayMinutes);
                 }
                 graphicRegionStatus status = g_regionController.getRegionStatus(0);
                 this.type = cycle;
@@ -349,9 +349,8 @@ namespace GraphicsLibrary
         /// </summary>
         private void RefreshAll()
         {
-            RefreshGraphicInfo v;
-            v = new RefreshGraphicInfo();
-            v.isShowAuction = false;
+            RefreshGraphicInfo info = new RefreshGraphicInfo();
+            info.isShowAuction = false;
 
             //准备数据
             lock (dataLock)
@@ -439,7 +438,7 @@ namespace GraphicsLibrary
                             dates[i] = DataConversion.DateTimeToInt32(date_val);
                         }
                     }
-                    v.hisDates = dates;
+                    info.hisDates = dates;
                 }
 
                 //准备当天分时数据
@@ -520,11 +519,11 @@ namespace GraphicsLibrary
 
                 //状态更新
                 this.g_regionController.getRegionView(0).SetStatusNowBase(this.nowbase);
-                ComputeCallback v2 = new ComputeCallback(ComputeIndicators);
+                ComputeCallback compute = new ComputeCallback(ComputeIndicators);
                 // The indicators are computed on a thread-pool thread through the delegate's
-                // BeginInvoke; the auction argument is null, so the auction step is skipped, and v
-                // carries the history dates to MethodCompleted.
-                v2.BeginInvoke(list_tmp.ToArray(), null, this.nowcompute, this.nowstatic, new AsyncCallback(MethodCompleted), v);
+                // BeginInvoke; the auction argument is null, so the auction step is skipped, and
+                // info carries the history dates to MethodCompleted.
+                compute.BeginInvoke(list_tmp.ToArray(), null, this.nowcompute, this.nowstatic, new AsyncCallback(MethodCompleted), info);
             }
         }
 
@@ -579,8 +578,8 @@ namespace GraphicsLibrary
                     {
                         // Start and end are both set to the line length, for example 1440 points
                         // for one day, or 2880 with one day of history.
-                        int t1 = v_outputLineBase_list[0].vList[0].getLength();
-                        g_regionController.setShowRange(0, t1, t1);
+                        int lineLength = v_outputLineBase_list[0].vList[0].getLength();
+                        g_regionController.setShowRange(0, lineLength, lineLength);
                         isSetRange = false;
                     }
                     g_regionController.setShowLines(valObj_index, v_outputLineBase_list);
@@ -596,8 +595,8 @@ namespace GraphicsLibrary
                     c_config.endIndex = auctionBases.Length;
                     c_config.computeType = IndicatorComputeType.AUCTION;
                     outputLines v_oLine;
-                    F_RESULT v1 = indicatorManager.Instance.computeIndicatorNew("auction", c_datas, c_config, out v_oLine, ref stop);
-                    if (v1 == F_RESULT.SUCCEED)
+                    F_RESULT result = indicatorManager.Instance.computeIndicatorNew("auction", c_datas, c_config, out v_oLine, ref stop);
+                    if (result == F_RESULT.SUCCEED)
                     {
                         g_regionController.setAutionData(v_oLine);
                     }
@@ -1081,32 +1080,30 @@ namespace GraphicsLibrary
         public void AddRequst()
         {
             //构造小结结构 并请求历史分钟
-            DataUpdate v;
-            v = new DataUpdate();
-            v.isSubscribe = false;
-            v.isUpdateFromServer = false;
+            DataUpdate update = new DataUpdate();
+            update.isSubscribe = false;
+            update.isUpdateFromServer = false;
 
 
-            v.bdataType = RequstType.MIN;
+            update.bdataType = RequstType.MIN;
 
-            Requst_0x15 v1;
-            v1 = new Requst_0x15();
+            Requst_0x15 request = new Requst_0x15();
             // iStep is the number of history days wanted, read after changeHistoryShow has clamped
             // it.
-            v1.iStep = this.historyDays;
-            v1.sCode = this.codeIndex.code;
+            request.iStep = this.historyDays;
+            request.sCode = this.codeIndex.code;
             Market market = null;
             PublicLibrary.Data.GetMarket(codeIndex.marketname, ref market);
-            v1.iTradeTime = market.iTodayDate;
-            v.ob = v1;
+            request.iTradeTime = market.iTodayDate;
+            update.ob = request;
             // The tag joins the code and the request type, so each instrument has one tag for
             // history-minute requests.
-            v.sTag = this.codeIndex.code + v.bdataType.ToString();
-            v.CodeIndex = this.codeIndex;
+            update.sTag = this.codeIndex.code + update.bdataType.ToString();
+            update.CodeIndex = this.codeIndex;
 
             if (mDelegate_RequstHistoryMinute != null)
             {
-                mDelegate_RequstHistoryMinute(v);
+                mDelegate_RequstHistoryMinute(update);
             }
         }
 
