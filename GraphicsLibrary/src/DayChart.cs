@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using PublicLibrary;
 using P = PublicLibrary;
-using F = PublicLibrary.Functions;
-using FP = PublicLibrary.FilePaths;
 using GraphicsLibrary.trendBase;
 using C = ConfigurationCenter.ConfigurationCenter;
 namespace GraphicsLibrary
@@ -190,7 +188,6 @@ namespace GraphicsLibrary
                 return;
 
             this.g_regionController.ShowCursor(false);
-            iManager.indicatorManager _Ind = iManager.indicatorManager.getInstance();
             // Cycles whose enum value is below day use a minute axis, and day and longer use a
             // date axis. This depends on the enum order of CycleType.
             if (cycle < PublicLibrary.Struct.CycleType.cycle_day)

@@ -48,7 +48,7 @@ namespace GraphicsLibrary
         /// Where the ray from a through b leaves the rectangle; false when a equals b or the ray
         /// never reaches it going forward.
         /// </summary>
-        public static bool v(Rectangle rect, Point a, Point b, out Point end)
+        public static bool RayExitPoint(Rectangle rect, Point a, Point b, out Point end)
         {
             end = a;
             int dx = b.X - a.X, dy = b.Y - a.Y;

@@ -29,24 +29,24 @@ namespace GraphicsLibrary
             }
             Point p1 = LineHelper.userLinePointToGrvPoint(grv, startDataPoint);
             Point p2_pnt = LineHelper.userLinePointToGrvPoint(grv, endDataPoint);
-            int max_Y = p1.Y;
-            int min_Y = p2_pnt.Y;
-            if (max_Y == min_Y)
+            int startY = p1.Y;
+            int endY = p2_pnt.Y;
+            if (startY == endY)
             {
                 return;
             }
-            gr.DrawLine(p, grv.GfxRect.Left, max_Y, grv.GfxRect.Right, max_Y);
-            gr.DrawLine(p, grv.GfxRect.Left, min_Y, grv.GfxRect.Right, min_Y);
+            gr.DrawLine(p, grv.GfxRect.Left, startY, grv.GfxRect.Right, startY);
+            gr.DrawLine(p, grv.GfxRect.Left, endY, grv.GfxRect.Right, endY);
             SolidBrush sb = new SolidBrush(p.Color);
-            float pnt_Y  = max_Y - (max_Y - min_Y)  * 0.236f;
+            float pnt_Y  = startY - (startY - endY)  * 0.236f;
             gr.DrawLine(p2, grv.GfxRect.Left, pnt_Y, grv.GfxRect.Right, pnt_Y);//0.236
             gr.DrawString("23.6%", grv.userLineTextFont, sb, grv.GfxRect.Left, pnt_Y);
 
-            pnt_Y = max_Y - (max_Y - min_Y) * 0.382f;
+            pnt_Y = startY - (startY - endY) * 0.382f;
             gr.DrawLine(p2, grv.GfxRect.Left, pnt_Y, grv.GfxRect.Right, pnt_Y);//0.382
             gr.DrawString("38.2%", grv.userLineTextFont, sb, grv.GfxRect.Left, pnt_Y);
 
-            pnt_Y = max_Y - (max_Y - min_Y) * 0.618f;
+            pnt_Y = startY - (startY - endY) * 0.618f;
             gr.DrawLine(p2, grv.GfxRect.Left, pnt_Y, grv.GfxRect.Right, pnt_Y);//0.618
             gr.DrawString("61.8%", grv.userLineTextFont, sb, grv.GfxRect.Left, pnt_Y);
             sb.Dispose();
@@ -107,23 +107,23 @@ namespace GraphicsLibrary
             {
                 pnt_Y = ypnt1 - ypnt2;
                 float y = ypnt1 - pnt_Y * 0.236f;
-                float y_ = y - 10;
-                float _y = y + 5;
-                if (point.Y > y_ && point.Y < _y)
+                float bandTop = y - 10;
+                float bandBottom = y + 5;
+                if (point.Y > bandTop && point.Y < bandBottom)
                 {
                     return true;
                 }
                 y = ypnt1 - pnt_Y * 0.382f;
-                y_ = y - 10;
-                _y = y + 5;
-                if (point.Y > y_ && point.Y < _y)
+                bandTop = y - 10;
+                bandBottom = y + 5;
+                if (point.Y > bandTop && point.Y < bandBottom)
                 {
                     return true;
                 }
                 y = ypnt1 - pnt_Y * 0.618f;
-                y_ = y - 10;
-                _y = y + 5;
-                if (point.Y > y_ && point.Y < _y)
+                bandTop = y - 10;
+                bandBottom = y + 5;
+                if (point.Y > bandTop && point.Y < bandBottom)
                 {
                     return true;
                 }
@@ -132,23 +132,23 @@ namespace GraphicsLibrary
             {
                 pnt_Y = ypnt2 - ypnt1;
                 float y = ypnt1 + pnt_Y * 0.236f;
-                float y_ = y - 10;
-                float _y = y + 5;
-                if (point.Y > y_ && point.Y < _y)
+                float bandTop = y - 10;
+                float bandBottom = y + 5;
+                if (point.Y > bandTop && point.Y < bandBottom)
                 {
                     return true;
                 }
                 y = ypnt1 + pnt_Y * 0.382f;
-                y_ = y - 10;
-                _y = y + 5;
-                if (point.Y > y_ && point.Y < _y)
+                bandTop = y - 10;
+                bandBottom = y + 5;
+                if (point.Y > bandTop && point.Y < bandBottom)
                 {
                     return true;
                 }
                 y = ypnt1 + pnt_Y * 0.618f;
-                y_ = y - 10;
-                _y = y + 5;
-                if (point.Y > y_ && point.Y < _y)
+                bandTop = y - 10;
+                bandBottom = y + 5;
+                if (point.Y > bandTop && point.Y < bandBottom)
                 {
                     return true;
                 }

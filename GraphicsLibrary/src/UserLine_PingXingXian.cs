@@ -47,7 +47,7 @@ namespace GraphicsLibrary
                 Point pt3, pt4;
                 // Both ends are extended to the plot edges; the line is drawn only when both
                 // extensions succeed.
-                if (LineHelper.v(grv.GfxRect, pt1, pt2, out pt3) && LineHelper.v(grv.GfxRect, pt2, pt1, out pt4))
+                if (LineHelper.RayExitPoint(grv.GfxRect, pt1, pt2, out pt3) && LineHelper.RayExitPoint(grv.GfxRect, pt2, pt1, out pt4))
                 {
                     gr.DrawLine(p, pt4, pt3);
                 }
@@ -61,7 +61,7 @@ namespace GraphicsLibrary
                     // parallel. Example: pt1 (10,50), pt2 (40,30), pt5 (10,70) gives pt6 (40,50).
                     pt6 = new Point(pt2.X + (pt5.X - pt1.X), pt2.Y + (pt5.Y - pt1.Y));
 
-                    if (LineHelper.v(grv.GfxRect, pt5, pt6, out pt3) && LineHelper.v(grv.GfxRect, pt6, pt5, out pt4))
+                    if (LineHelper.RayExitPoint(grv.GfxRect, pt5, pt6, out pt3) && LineHelper.RayExitPoint(grv.GfxRect, pt6, pt5, out pt4))
                     {
                         gr.DrawLine(p, pt4, pt3);
                     }

@@ -29,7 +29,7 @@ namespace GraphicsLibrary
                 Point pt3;
                 // Only the forward direction from pt1 past pt2 is extended, so the line starts at
                 // pt1.
-                if (LineHelper.v(grv.GfxRect, pt1, pt2, out pt3))
+                if (LineHelper.RayExitPoint(grv.GfxRect, pt1, pt2, out pt3))
                 {
                     gr.DrawLine(p, pt1, pt3);
                 }

@@ -37,7 +37,7 @@ namespace GraphicsLibrary
                 Point tp2;
                 // Each end is clipped against GfxRect with the other end as direction; the line is
                 // drawn only if both clips succeed.
-                if(LineHelper.v(grv.GfxRect, p1, p2_pnt, out tp2) && LineHelper.v(grv.GfxRect, p2_pnt, p1, out tp1))
+                if(LineHelper.RayExitPoint(grv.GfxRect, p1, p2_pnt, out tp2) && LineHelper.RayExitPoint(grv.GfxRect, p2_pnt, p1, out tp1))
                 {
                     gr.DrawLine(p, tp1, tp2);
                 }

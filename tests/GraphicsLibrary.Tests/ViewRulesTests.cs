@@ -66,14 +66,14 @@ namespace GraphicsLibrary.Tests
         {
             Rectangle rect = new Rectangle(0, 0, 100, 100);
             Point end;
-            Assert.True(LineHelper.v(rect, new Point(10, 50), new Point(20, 50), out end));
+            Assert.True(LineHelper.RayExitPoint(rect, new Point(10, 50), new Point(20, 50), out end));
             Assert.Equal(new Point(100, 50), end);
-            Assert.True(LineHelper.v(rect, new Point(50, 50), new Point(40, 40), out end));
+            Assert.True(LineHelper.RayExitPoint(rect, new Point(50, 50), new Point(40, 40), out end));
             Assert.Equal(new Point(0, 0), end);
-            Assert.True(LineHelper.v(rect, new Point(50, 50), new Point(60, 55), out end));
+            Assert.True(LineHelper.RayExitPoint(rect, new Point(50, 50), new Point(60, 55), out end));
             Assert.Equal(new Point(100, 75), end);
-            Assert.False(LineHelper.v(rect, new Point(5, 5), new Point(5, 5), out end));
-            Assert.False(LineHelper.v(rect, new Point(150, 50), new Point(160, 50), out end));
+            Assert.False(LineHelper.RayExitPoint(rect, new Point(5, 5), new Point(5, 5), out end));
+            Assert.False(LineHelper.RayExitPoint(rect, new Point(150, 50), new Point(160, 50), out end));
         }
 
         [Fact]
