@@ -27,7 +27,7 @@ namespace GraphicsLibrary
         private Q_NowBase nowbase;                          //现货实时行情
         private Q_NowCompute nowcompute;                    //现货实时计算
         private Q_NowStatic nowstatic;                      //现货静态行情
-        private UserControl1 cursorInfoBox;                          //十字光标线。
+        private UserControl1 cursorInfoBox;                 //十字光标线。
         public UCZiBiaoToolBar _ZBtoolBar;                  //指标切换视图。
         private int count = 0;                              //指定List填充指数量。
         PublicLibrary.Struct.CycleType type = PublicLibrary.Struct.CycleType.cycle_day;
